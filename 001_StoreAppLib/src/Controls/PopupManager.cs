@@ -1,0 +1,117 @@
+using System;
+using Windows.Foundation;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Controls.Primitives;
+using Windows.UI.Xaml.Media.Animation;
+using Windows.UI.Core;
+
+namespace StoreAppLib.Controls
+{
+    public sealed partial class PopupManager : ContentControl, IDisposable
+    {
+        private Popup popup;
+
+        private FrameworkElement content;
+
+        private FrameworkElement relativeSource;
+
+        private Thickness relativeMargin;
+
+        private PopupAlignment popupAlignment;
+
+        /// <summary>
+        /// Same as the four-argument form with a zero margin on every side.
+        /// </summary>
+        private PopupManager(FrameworkElement relativeSource, FrameworkElement content, PopupAlignment alignment)
+            : this(relativeSource, content, alignment, new Thickness(0))
+        {
+        }
+
+        public static PopupManager Open(FrameworkElement relativeSource, FrameworkElement content, PopupAlignment alignment)
+        {
+            return Open(relativeSource, content, alignment, new Thickness(0));
+        }
+
+        public static PopupManager Open(FrameworkElement relativeSource, FrameworkElement content, PopupAlignment alignment, Thickness relativeMargin)
+        {
+            PopupManager popupManager = new PopupManager(relativeSource, content, alignment, relativeMargin);
+
+            popupManager.Open();
+
+            return popupManager;
+        }
+
+        public void Close()
+        {
+            this.popup.IsOpen = false;
+        }
+
+        public void Dispose()
+        {
+            // A second Dispose finds popup null and does nothing; after Dispose, Close throws
+            // because popup is null.
+            if (this.popup != null)
+            {
+                this.relativeSource = null;
+                this.content = null;
+                this.popup = null;
+                GC.SuppressFinalize(this);
+            }
+        }
+
+        private void Open()
+        {
+            // Closing first makes a second Open on an already open popup re-run the open path;
+            // opacity starts at 0 so nothing shows before placement.
+            this.popup.IsOpen = false;
+            Opacity = 0;
+            this.popup.IsOpen = true;
+        }
+
+        private void OnSizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            // Sizes of zero come before layout, so placement waits for a real measured size;
+            // unsubscribing makes it run only once.
+            if (e.NewSize.Width != 0 && e.NewSize.Height != 0)
+            {
+                this.OnPopupOpened(sender, e);
+                SizeChanged -= OnSizeChanged;
+            }
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            Window.Current.Activated += OnCurrentWindowActivated;
+        }
+
+        private void OnPopupClosed(object sender, object e)
+        {
+            // Replacing Transitions drops any transitions set before closing.
+            Transitions = new TransitionCollection();
+            DoubleAnimation opacityAnimation = new DoubleAnimation();
+            opacityAnimation.From = 1;
+            opacityAnimation.To = 0;
+            opacityAnimation.Duration = TimeSpan.FromSeconds(0.35);
+            Storyboard.SetTarget(opacityAnimation, this);
+            Storyboard.SetTargetProperty(opacityAnimation, "Opacity");
+            Storyboard storyBoard = new Storyboard();
+            storyBoard.Children.Add(opacityAnimation);
+            storyBoard.Begin();
+            // The child is detached right as the fade starts, so the fade may not be visible.
+            this.popup.Child = null;
+            // Pairs with the subscription in OnLoaded so a closed popup no longer reacts to window
+            // activation.
+            Window.Current.Activated -= OnCurrentWindowActivated;
+        }
+
+        private void OnCurrentWindowActivated(object sender, WindowActivatedEventArgs e)
+        {
+            // Any loss of focus by the app window closes the popup.
+            if (e.WindowActivationState == CoreWindowActivationState.Deactivated)
+            {
+                this.popup.IsOpen = false;
+            }
+        }
+    }
+}
