@@ -10,6 +10,7 @@ using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
+using Windows.UI.Xaml.Media.Animation;
 using Windows.UI.Xaml.Media.Imaging;
 using Thickness = Windows.UI.Xaml.Thickness;
 
@@ -75,6 +76,19 @@ namespace StoreAppLib.Controls
 
 		public CharmSettingFlyout(UserControl content) : this(content, CharmSetting.Animation)
 		{
+		}
+
+		public CharmSettingFlyout(UserControl content, CharmSettingAnimation animation) : this()
+		{
+			popup = new Popup { Child = this };
+			popup.Opened += OnPopupOpened;
+			popup.Closed += OnPopupClosed;
+			Loaded += OnLoaded;
+			Content = content;
+			Height = Window.Current.Bounds.Height;
+			Width = (int)FlyoutWidth;
+			if (animation == CharmSettingAnimation.Flyout)
+				Transitions = new TransitionCollection { new EntranceThemeTransition { FromHorizontalOffset = SettingsPane.Edge == SettingsEdgeLocation.Right ? TransitionOffset : -TransitionOffset } };
 		}
 
 		public Brush HeaderForeground

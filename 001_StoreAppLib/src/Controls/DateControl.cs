@@ -40,6 +40,23 @@ namespace StoreAppLib.Controls
             this.InitializeComponent();
         }
 
+        public DateControl(DatePicker datePicker)
+            : this()
+        {
+            this.datePicker = datePicker;
+            if (datePicker.MinimumDate > datePicker.MaximumDate)
+            {
+                throw new ArgumentException("MinimumDate must not be later than MaximumDate.");
+            }
+            this.deafaultDate = datePicker.Date == DateTime.MinValue ? DateTime.Today : datePicker.Date;
+            this.DateForeground = datePicker.DateForeground;
+            this.Height = 300;
+            this.popup = new Popup { Child = this };
+            this.popup.Closed += this.OnPopupClosed;
+            this.Loaded += this.OnLoaded;
+            this.CurrentDate = this.deafaultDate;
+        }
+
         #endregion Constructors
         #region Events (2)
 

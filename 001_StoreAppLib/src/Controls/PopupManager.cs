@@ -28,6 +28,19 @@ namespace StoreAppLib.Controls
         {
         }
 
+        private PopupManager(FrameworkElement relativeSource, FrameworkElement content, PopupAlignment alignment, Thickness relativeMargin)
+        {
+            this.relativeSource = relativeSource;
+            this.content = content;
+            this.popupAlignment = alignment;
+            this.relativeMargin = relativeMargin;
+            Content = content;
+            this.popup = new Popup { Child = this };
+            this.popup.Closed += OnPopupClosed;
+            Loaded += OnLoaded;
+            SizeChanged += OnSizeChanged;
+        }
+
         public static PopupManager Open(FrameworkElement relativeSource, FrameworkElement content, PopupAlignment alignment)
         {
             return Open(relativeSource, content, alignment, new Thickness(0));
@@ -78,6 +91,39 @@ namespace StoreAppLib.Controls
                 this.OnPopupOpened(sender, e);
                 SizeChanged -= OnSizeChanged;
             }
+        }
+
+        private void OnPopupOpened(object sender, object e)
+        {
+            // Places the popup against the relative source's position in the window, moved by
+            // the margin and kept inside the window, then fades it in.
+            var bounds = Window.Current.Bounds;
+            var point = this.relativeSource.TransformToVisual(Window.Current.Content).TransformPoint(new Point(0, 0));
+            double left = point.X + (this.relativeSource.ActualWidth - ActualWidth) / 2;
+            double top = point.Y + (this.relativeSource.ActualHeight - ActualHeight) / 2;
+            if (this.popupAlignment == PopupAlignment.BottomRight)
+            {
+                left = point.X;
+                top = point.Y + this.relativeSource.ActualHeight;
+            }
+            else if (this.popupAlignment == PopupAlignment.Top)
+            {
+                top = point.Y - ActualHeight;
+            }
+            left += this.relativeMargin.Left - this.relativeMargin.Right;
+            top += this.relativeMargin.Top - this.relativeMargin.Bottom;
+            this.popup.HorizontalOffset = Math.Max(0, Math.Min(left, bounds.Width - ActualWidth));
+            this.popup.VerticalOffset = Math.Max(0, Math.Min(top, bounds.Height - ActualHeight));
+
+            DoubleAnimation opacityAnimation = new DoubleAnimation();
+            opacityAnimation.From = 0;
+            opacityAnimation.To = 1;
+            opacityAnimation.Duration = TimeSpan.FromSeconds(0.35);
+            Storyboard.SetTarget(opacityAnimation, this);
+            Storyboard.SetTargetProperty(opacityAnimation, "Opacity");
+            Storyboard storyBoard = new Storyboard();
+            storyBoard.Children.Add(opacityAnimation);
+            storyBoard.Begin();
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)

@@ -71,6 +71,13 @@ namespace StoreAppLib.Controls
         /// </summary>
         public event ValueChangedEventHandler ValueChanged;
 
+        public TimeScroller()
+        {
+            DefaultStyleKey = typeof(TimeScroller);
+            Times = new ObservableCollection<string>();
+            Loaded += OnTimeScrollerLoaded;
+        }
+
         /// <summary>
         /// 表示する時間のコレクション
         /// </summary>

@@ -26,6 +26,19 @@ namespace StoreAppLib.Graph
 
         #endregion
 
+        public Arc()
+        {
+            this.arcSegment = new ArcSegment { SweepDirection = SweepDirection.Clockwise };
+            this.lineSegment = new LineSegment();
+            this.pathFigure = new PathFigure { IsClosed = true };
+            this.pathFigure.Segments.Add(this.arcSegment);
+            this.pathFigure.Segments.Add(this.lineSegment);
+            this.pathGeometry = new PathGeometry();
+            this.pathGeometry.Figures.Add(this.pathFigure);
+            this.ellipseGeometry = new EllipseGeometry();
+            this.Tapped += OnArcTapped;
+        }
+
         #region Properties
 
         public static readonly DependencyProperty StartAngleProperty = DependencyProperty.Register

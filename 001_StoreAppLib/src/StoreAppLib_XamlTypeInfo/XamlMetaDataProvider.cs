@@ -1,5 +1,6 @@
 using System;
 using Windows.UI.Xaml.Markup;
+using StoreAppLib.MetaData;
 
 namespace StoreAppLib.StoreAppLib_XamlTypeInfo
 {
@@ -17,7 +18,7 @@ namespace StoreAppLib.StoreAppLib_XamlTypeInfo
         {
             if (_provider == null)
             {
-                _provider = new XamlTypeInfoProvider();
+                _provider = XamlTypeInfoProvider.Instance;
             }
             return _provider.GetXamlTypeByType(type);
         }
@@ -31,7 +32,7 @@ namespace StoreAppLib.StoreAppLib_XamlTypeInfo
         {
             if (_provider == null)
             {
-                _provider = new XamlTypeInfoProvider();
+                _provider = XamlTypeInfoProvider.Instance;
             }
             return _provider.GetXamlTypeByName(fullName);
         }

@@ -1,0 +1,7 @@
+namespace StoreAppLib.Controls
+{
+    public enum CharmSettingAnimation
+    {
+        Flyout
+    }
+}

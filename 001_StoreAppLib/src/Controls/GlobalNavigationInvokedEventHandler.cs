@@ -1,0 +1,4 @@
+namespace StoreAppLib.Controls
+{
+    public delegate void GlobalNavigationInvokedEventHandler(object sender, GlobalNavigationEventArgs e);
+}

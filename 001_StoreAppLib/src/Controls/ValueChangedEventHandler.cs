@@ -1,0 +1,4 @@
+namespace StoreAppLib.Controls
+{
+    public delegate void ValueChangedEventHandler(object sender, int value);
+}

@@ -1,0 +1,4 @@
+namespace StoreAppLib.Graph
+{
+    public delegate void ChartItemClickEventHandler(object sender, ChartItemClickEventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace StoreAppLib.Graph
+{
+    public interface IChartType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace StoreAppLibDemo.Model
+{
+    public class Employee
+    {
+        public string Name { get; set; }
+        public string Department { get; set; }
+    }
+}
