@@ -26,7 +26,7 @@ namespace StoreAppLibDemo.Examples.Animations
         private void CountTap()
         {
             taps++;
-            tapCount.Text = string.Format("Tapped {0} times", taps);
+            tapCount.Text = "Taps: " + taps;
         }
     }
 }
