@@ -371,7 +371,7 @@ namespace StoreAppLib.Controls
             // time has been shown.
             if (Time != args.DateTime || string.IsNullOrEmpty(base.Text))
             {
-                handler = () => Time = args.DateTime;
+                handler = () => { Time = args.DateTime; UpdateText(); };
                 // The assignment is queued on this control's dispatcher so that Time and the text
                 // are only written on the UI thread, whatever thread raised the event.
                 await Dispatcher.RunAsync(CoreDispatcherPriority.Normal, handler);
