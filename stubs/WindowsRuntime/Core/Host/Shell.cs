@@ -22,7 +22,7 @@ namespace WindowsRuntimeHost
             "Commands:\n" +
             "  show                 show the screen again\n" +
             "  help                 this list\n" +
-            "  tap TARGET           tap what shows as TARGET: an x:Name, a text on the screen or a type name (popups first)\n" +
+            "  tap TARGET           tap what shows as TARGET: an x:Name, a text or value on the screen, or a type name (popups first)\n" +
             "  scroll TARGET DY     drag the ScrollViewer at or in TARGET by DY pixels\n" +
             "  flip TARGET INDEX    show page INDEX (from 0) of the FlipView at or in TARGET\n" +
             "  charm                open the settings pane\n" +
@@ -368,7 +368,7 @@ namespace WindowsRuntimeHost
             return text.ToString();
         }
 
-        // The element shown as target (an x:Name, else a shown text, else a type name), looking in the topmost popup first.
+        // The element shown as target (an x:Name, else a shown text or value, else a type name), looking in the topmost popup first.
         public static UIElement Find(string target)
         {
             string t = target.Trim();
@@ -381,7 +381,8 @@ namespace WindowsRuntimeHost
             {
                 UIElement found = Search(root, e => e is FrameworkElement && ((FrameworkElement)e).Name == t, null)
                     ?? Search(root, e => TextOf(e) != null && (TextOf(e) == t || Escape(TextOf(e)) == t), null)
-                    ?? Search(root, e => TextOf(e) != null && string.Equals(TextOf(e).Trim(), t, StringComparison.OrdinalIgnoreCase), null);
+                    ?? Search(root, e => TextOf(e) != null && string.Equals(TextOf(e).Trim(), t, StringComparison.OrdinalIgnoreCase), null)
+                    ?? Search(root, e => ValueOf(e) == t, null);
                 if (found != null) return found;
             }
             foreach (var root in roots)
@@ -485,6 +486,10 @@ namespace WindowsRuntimeHost
             var image = element as Image;
             var bitmap = image != null ? image.Source as BitmapImage : null;
             if (bitmap != null && bitmap.UriSource != null) return bitmap.UriSource.OriginalString;
+            // A shape shows its fill colour, so shapes without a name or text (pie slices) can be told apart and tapped.
+            var shape = element as Windows.UI.Xaml.Shapes.Shape;
+            var fill = shape != null ? shape.Fill as Windows.UI.Xaml.Media.SolidColorBrush : null;
+            if (fill != null) return fill.Color.ToString();
             return null;
         }
 
