@@ -11,7 +11,6 @@ namespace Windows.Foundation
         public Point(double x, double y) { X = x; Y = y; }
         public double X { get; set; }
         public double Y { get; set; }
-        public override string ToString() { return X + "," + Y; }
     }
 
     public partial struct Size
@@ -19,11 +18,6 @@ namespace Windows.Foundation
         public Size(double width, double height) { Width = width; Height = height; }
         public double Width { get; set; }
         public double Height { get; set; }
-        public static bool operator ==(Size a, Size b) { return a.Width == b.Width && a.Height == b.Height; }
-        public static bool operator !=(Size a, Size b) { return !(a == b); }
-        public override bool Equals(object o) { return o is Size && (Size)o == this; }
-        public override int GetHashCode() { return Width.GetHashCode() ^ Height.GetHashCode(); }
-        public override string ToString() { return Width + "," + Height; }
     }
 
     public partial struct Rect
@@ -34,11 +28,8 @@ namespace Windows.Foundation
         public double Y { get; set; }
         public double Width { get; set; }
         public double Height { get; set; }
-        public double Left { get { return X; } }
-        public double Top { get { return Y; } }
         public double Right { get { return X + Width; } }
         public double Bottom { get { return Y + Height; } }
-        public override string ToString() { return X + "," + Y + "," + Width + "," + Height; }
     }
 
     public delegate void TypedEventHandler<TSender, TResult>(TSender sender, TResult args);
@@ -69,7 +60,7 @@ namespace Windows.Foundation.Metadata
 
 namespace Windows.Foundation.Collections
 {
-    public enum CollectionChange { Reset = 0, ItemInserted = 1, ItemRemoved = 2, ItemChanged = 3 }
+    public enum CollectionChange { Reset = 0 }
 }
 
 namespace System
@@ -77,10 +68,8 @@ namespace System
     // Makes IAsyncAction / IAsyncOperation awaitable, as the .NET projection of the Windows Runtime does.
     public static partial class WindowsRuntimeSystemExtensions
     {
-        public static Task AsTask(this IAsyncAction source) { return ((TaskAsync<object>)source).Task; }
-        public static Task<TResult> AsTask<TResult>(this IAsyncOperation<TResult> source) { return ((TaskAsync<TResult>)source).Task; }
-        public static TaskAwaiter GetAwaiter(this IAsyncAction source) { return source.AsTask().GetAwaiter(); }
-        public static TaskAwaiter<TResult> GetAwaiter<TResult>(this IAsyncOperation<TResult> source) { return source.AsTask().GetAwaiter(); }
+        public static TaskAwaiter GetAwaiter(this IAsyncAction source) { return ((Task)((TaskAsync<object>)source).Task).GetAwaiter(); }
+        public static TaskAwaiter<TResult> GetAwaiter<TResult>(this IAsyncOperation<TResult> source) { return ((TaskAsync<TResult>)source).Task.GetAwaiter(); }
     }
 }
 
@@ -95,8 +84,6 @@ namespace Windows.UI.Input
 {
     public sealed partial class PointerPoint
     {
-        internal PointerPoint(Point position) { Position = position; }
-        public Point Position { get; private set; }
     }
 }
 

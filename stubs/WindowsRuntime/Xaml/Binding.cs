@@ -2,35 +2,21 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using Windows.UI.Xaml.Data;
 
 namespace Windows.UI.Xaml.Data
 {
-    public enum BindingMode { OneWay = 1, OneTime = 2, TwoWay = 3 }
+    public enum BindingMode { OneWay = 1, TwoWay = 3 }
 
-    public enum RelativeSourceMode { None = 0, TemplatedParent = 1, Self = 2 }
+    public enum RelativeSourceMode { TemplatedParent = 1, Self = 2 }
 
-    public partial class BindingBase : DependencyObject
+    public partial class Binding : DependencyObject
     {
-    }
-
-    public partial class Binding : BindingBase
-    {
-        public Binding()
-        {
-            Mode = BindingMode.OneWay;
-        }
-
         public PropertyPath Path { get; set; }
-        public BindingMode Mode { get; set; }
+        public BindingMode Mode { get; set; } = BindingMode.OneWay;
         public IValueConverter Converter { get; set; }
         public object ConverterParameter { get; set; }
-        public string ConverterLanguage { get; set; }
         public string ElementName { get; set; }
         public RelativeSource RelativeSource { get; set; }
-        public object Source { get; set; }
     }
 
     public partial class RelativeSource : DependencyObject
@@ -57,12 +43,8 @@ namespace Windows.UI.Xaml.Data
     // Keeps one binding's target in step with its source, following changes along the path.
     internal sealed class BindingExpression
     {
-        private static readonly ConditionalWeakTable<DependencyObject, Dictionary<DependencyProperty, BindingExpression>> active =
-            new ConditionalWeakTable<DependencyObject, Dictionary<DependencyProperty, BindingExpression>>();
-
-        private object target;
+        private DependencyObject target;
         private DependencyProperty dp;
-        private PropertyInfo clrProperty;
         private Binding binding;
         private FrameworkElement holder;
         private DependencyObject templatedParent;
@@ -70,59 +52,19 @@ namespace Windows.UI.Xaml.Data
         private object leafObject;
         private string leafName;
         private bool updatingTarget;
-        private bool detached;
 
-        internal static BindingExpression Attach(object target, DependencyProperty dp, PropertyInfo clrProperty, Binding binding,
-            FrameworkElement holder, DependencyObject templatedParent, bool refreshNow)
+        internal static BindingExpression Attach(DependencyObject target, DependencyProperty dp, Binding binding, FrameworkElement holder, DependencyObject templatedParent)
         {
-            var e = new BindingExpression
-            {
-                target = target, dp = dp, clrProperty = clrProperty, binding = binding,
-                holder = holder ?? target as FrameworkElement, templatedParent = templatedParent
-            };
-            var targetObject = target as DependencyObject;
-            if (dp != null && targetObject != null)
-            {
-                var map = active.GetOrCreateValue(targetObject);
-                BindingExpression old;
-                if (map.TryGetValue(dp, out old)) old.Detach();
-                map[dp] = e;
-                if (binding.Mode == BindingMode.TwoWay) targetObject.PropertyValueChanged += e.OnTargetChanged;
-            }
-            if (e.holder != null)
-            {
-                if (e.UsesDataContext) e.holder.PropertyValueChanged += e.OnHolderChanged;
-                e.holder.Loaded += e.OnHolderLoaded;
-            }
-            if (refreshNow) e.Refresh();
+            var e = new BindingExpression { target = target, dp = dp, binding = binding, holder = holder, templatedParent = templatedParent };
+            if (binding.Mode == BindingMode.TwoWay) target.PropertyValueChanged += e.OnTargetChanged;
+            if (binding.RelativeSource == null && binding.ElementName == null) holder.PropertyValueChanged += e.OnHolderChanged;
+            holder.Loaded += e.OnHolderLoaded;
             return e;
-        }
-
-        private bool UsesDataContext
-        {
-            get { return binding.Source == null && binding.RelativeSource == null && binding.ElementName == null; }
-        }
-
-        private Type TargetType
-        {
-            get { return dp != null ? dp.PropertyType : clrProperty.PropertyType; }
-        }
-
-        private void Detach()
-        {
-            detached = true;
-            Unsubscribe();
-            if (holder != null)
-            {
-                holder.PropertyValueChanged -= OnHolderChanged;
-                holder.Loaded -= OnHolderLoaded;
-            }
-            if (target is DependencyObject) ((DependencyObject)target).PropertyValueChanged -= OnTargetChanged;
         }
 
         private void OnHolderChanged(DependencyObject sender, DependencyProperty property)
         {
-            if (property == FrameworkElement.DataContextProperty && !(dp == property && target == holder)) Refresh();
+            if (property == FrameworkElement.DataContextProperty) Refresh();
         }
 
         private void OnHolderLoaded(object sender, RoutedEventArgs e)
@@ -130,50 +72,31 @@ namespace Windows.UI.Xaml.Data
             Refresh();
         }
 
-        private void Unsubscribe()
-        {
-            foreach (var action in unsubscribe) action();
-            unsubscribe.Clear();
-        }
-
         private object Source()
         {
-            if (binding.Source != null) return binding.Source;
-            if (binding.RelativeSource != null)
-            {
-                if (binding.RelativeSource.Mode == RelativeSourceMode.Self) return target;
-                var fe = target as FrameworkElement;
-                return (fe != null ? fe.TemplatedParent : null) ?? templatedParent;
-            }
-            if (binding.ElementName != null) return holder != null ? holder.FindName(binding.ElementName) : null;
-            if (dp == FrameworkElement.DataContextProperty && target == holder)
-            {
-                var parent = holder.Parent as FrameworkElement;
-                return parent != null ? parent.DataContext : null;
-            }
-            return holder != null ? holder.DataContext : null;
+            if (binding.RelativeSource != null) return binding.RelativeSource.Mode == RelativeSourceMode.Self ? target : templatedParent;
+            if (binding.ElementName != null) return holder.FindName(binding.ElementName);
+            return holder.DataContext;
         }
 
         internal void Refresh()
         {
-            if (detached) return;
-            Unsubscribe();
+            foreach (var action in unsubscribe) action();
+            unsubscribe.Clear();
             leafObject = null;
             object value = Source();
             if (value == null) return;
-            string path = binding.Path != null ? binding.Path.Path : null;
-            if (!string.IsNullOrEmpty(path) && path != ".")
+            if (binding.Path != null)
             {
-                string[] steps = path.Split('.');
-                for (int i = 0; i < steps.Length; i++)
+                foreach (string step in binding.Path.Path.Split('.'))
                 {
                     if (value == null) return;
-                    if (binding.Mode != BindingMode.OneTime) Watch(value, steps[i]);
+                    Watch(value, step);
                     leafObject = value;
-                    leafName = steps[i];
+                    leafName = step;
                     try
                     {
-                        value = GetStep(value, steps[i]);
+                        value = XamlLoader.FindProperty(value.GetType(), step).GetValue(value);
                     }
                     catch (Exception)
                     {
@@ -181,14 +104,13 @@ namespace Windows.UI.Xaml.Data
                     }
                 }
             }
-            if (binding.Converter != null) value = binding.Converter.Convert(value, TargetType, binding.ConverterParameter, binding.ConverterLanguage ?? "");
-            value = Coerce(value, TargetType);
-            if (value == null && TargetType.IsValueType) return;
+            if (binding.Converter != null) value = binding.Converter.Convert(value, dp.PropertyType, binding.ConverterParameter, "");
+            value = Coerce(value, dp.PropertyType);
+            if (value == null && dp.PropertyType.IsValueType) return;
             updatingTarget = true;
             try
             {
-                if (dp != null) ((DependencyObject)target).SetValue(dp, value);
-                else clrProperty.SetValue(target, value);
+                target.SetValue(dp, value);
             }
             finally
             {
@@ -220,48 +142,18 @@ namespace Windows.UI.Xaml.Data
             }
         }
 
+        // TwoWay: a change of the target goes back to the source property.
         private void OnTargetChanged(DependencyObject sender, DependencyProperty property)
         {
             if (updatingTarget || property != dp || leafObject == null) return;
-            object value = sender.GetValue(dp);
-            PropertyInfo pi = XamlLoader.FindProperty(leafObject.GetType(), leafName);
-            DependencyProperty sourceDp = pi == null ? DependencyProperty.Find(leafObject.GetType(), leafName) : null;
-            Type sourceType = pi != null ? pi.PropertyType : sourceDp.PropertyType;
-            if (binding.Converter != null) value = binding.Converter.ConvertBack(value, sourceType, binding.ConverterParameter, binding.ConverterLanguage ?? "");
-            value = Coerce(value, sourceType);
-            if (pi != null) pi.SetValue(leafObject, value);
-            else ((DependencyObject)leafObject).SetValue(sourceDp, value);
-        }
-
-        internal static object GetStep(object source, string name)
-        {
-            PropertyInfo pi = XamlLoader.FindProperty(source.GetType(), name);
-            if (pi != null) return pi.GetValue(source);
-            var dp = source is DependencyObject ? DependencyProperty.Find(source.GetType(), name) : null;
-            if (dp != null) return ((DependencyObject)source).GetValue(dp);
-            throw new InvalidOperationException("No property '" + name + "' on " + source.GetType());
+            XamlLoader.FindProperty(leafObject.GetType(), leafName).SetValue(leafObject, sender.GetValue(dp));
         }
 
         internal static object Coerce(object value, Type type)
         {
             if (value == null || type.IsInstanceOfType(value) || value == DependencyProperty.UnsetValue) return value;
             if (type == typeof(string)) return value.ToString();
-            if (value is string) return XamlConvert.FromString((string)value, type, null);
-            Type plain = Nullable.GetUnderlyingType(type) ?? type;
-            if (value is IConvertible && (plain.IsPrimitive || plain == typeof(decimal))) return System.Convert.ChangeType(value, plain, System.Globalization.CultureInfo.InvariantCulture);
-            if (plain.IsEnum && value is IConvertible) return Enum.ToObject(plain, value);
-            return value;
-        }
-    }
-}
-
-namespace Windows.UI.Xaml
-{
-    public partial class FrameworkElement
-    {
-        public void SetBinding(DependencyProperty dp, BindingBase binding)
-        {
-            BindingExpression.Attach(this, dp, null, (Binding)binding, this, TemplatedParent, true);
+            return XamlConvert.FromString((string)value, type, null);
         }
     }
 }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using Windows.Foundation;
-using Windows.UI.Text;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Navigation;
@@ -17,14 +16,9 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register("Background", typeof(Brush), typeof(Control), new PropertyMetadata(null));
         public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof(Brush), typeof(Control), new PropertyMetadata(null));
         public static readonly DependencyProperty BorderThicknessProperty = DependencyProperty.Register("BorderThickness", typeof(Thickness), typeof(Control), new PropertyMetadata(new Thickness(0)));
-        public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register("Padding", typeof(Thickness), typeof(Control), new PropertyMetadata(new Thickness(0)));
-        public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Register("FontSize", typeof(double), typeof(Control), new PropertyMetadata(15.0));
         public static readonly DependencyProperty FontFamilyProperty = DependencyProperty.Register("FontFamily", typeof(FontFamily), typeof(Control), new PropertyMetadata(null));
-        public static readonly DependencyProperty FontStyleProperty = DependencyProperty.Register("FontStyle", typeof(FontStyle), typeof(Control), new PropertyMetadata(FontStyle.Normal));
 
-        private bool styled;
         private bool templateApplied;
-        private ControlTemplate appliedTemplate;
         internal UIElement TemplateRoot;
 
         public ControlTemplate Template { get { return (ControlTemplate)GetValue(TemplateProperty); } set { SetValue(TemplateProperty, value); } }
@@ -32,43 +26,21 @@ namespace Windows.UI.Xaml.Controls
         public Brush Background { get { return (Brush)GetValue(BackgroundProperty); } set { SetValue(BackgroundProperty, value); } }
         public Brush BorderBrush { get { return (Brush)GetValue(BorderBrushProperty); } set { SetValue(BorderBrushProperty, value); } }
         public Thickness BorderThickness { get { return (Thickness)GetValue(BorderThicknessProperty); } set { SetValue(BorderThicknessProperty, value); } }
-        public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
-        public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public FontFamily FontFamily { get { return (FontFamily)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
-        public FontStyle FontStyle { get { return (FontStyle)GetValue(FontStyleProperty); } set { SetValue(FontStyleProperty, value); } }
 
         protected object DefaultStyleKey { get; set; }
 
-        // Applies the default style (Themes/Generic.xaml) and the template when the control first goes live (or its Template changed).
-        public bool ApplyTemplate()
+        // Applies the default style (Themes/Generic.xaml) and the template when the control first goes live.
+        internal void ApplyTemplate()
         {
-            if (!styled)
-            {
-                styled = true;
-                var key = DefaultStyleKey as Type;
-                var style = key != null ? Style.GetDefaultStyle(key) : null;
-                if (style != null) style.Apply(this);
-            }
-            if (templateApplied && appliedTemplate == Template) return false;
+            if (templateApplied) return;
             templateApplied = true;
-            appliedTemplate = Template;
-            UIElement old = TemplateRoot;
-            if (old != null)
-            {
-                if (old.VisualParent == this) old.VisualParent = null;
-                var oldFe = old as FrameworkElement;
-                if (oldFe != null && oldFe.LogicalParent == this) oldFe.LogicalParent = null;
-            }
-            TemplateRoot = appliedTemplate != null ? appliedTemplate.LoadContent(this) as UIElement : null;
-            if (TemplateRoot != null)
-            {
-                TemplateRoot.VisualParent = this;
-                var fe = TemplateRoot as FrameworkElement;
-                if (fe != null) fe.LogicalParent = this;
-            }
+            var key = DefaultStyleKey as Type;
+            if (key != null) Style.GetDefaultStyle(key).Apply(this);
+            TemplateRoot = Template != null ? Template.LoadContent(this) as UIElement : null;
+            Reparent(this, null, TemplateRoot, true);
             OnTemplateRootChanged();
             OnApplyTemplate();
-            return true;
         }
 
         internal virtual void OnTemplateRootChanged() { }
@@ -77,11 +49,9 @@ namespace Windows.UI.Xaml.Controls
 
         protected DependencyObject GetTemplateChild(string childName)
         {
-            var root = TemplateRoot as FrameworkElement;
-            if (root == null) return null;
             object found;
-            if (root.NameScope != null && root.NameScope.TryGetValue(childName, out found)) return found as DependencyObject;
-            return FindInTree(root, childName);
+            ((FrameworkElement)TemplateRoot).NameScope.TryGetValue(childName, out found);
+            return found as DependencyObject;
         }
 
         internal override IEnumerable<UIElement> VisualChildren()
@@ -96,31 +66,10 @@ namespace Windows.UI.Xaml.Controls
         }
 
         protected virtual void OnTapped(TappedRoutedEventArgs e) { }
-        protected virtual void OnPointerPressed(PointerRoutedEventArgs e) { }
-        protected virtual void OnPointerReleased(PointerRoutedEventArgs e) { }
-        protected virtual void OnPointerEntered(PointerRoutedEventArgs e) { }
-        protected virtual void OnPointerExited(PointerRoutedEventArgs e) { }
 
         internal override void OnTappedCore(TappedRoutedEventArgs e)
         {
             OnTapped(e);
-        }
-
-        internal override void OnPointerCore(PointerKind kind, PointerRoutedEventArgs e)
-        {
-            if (kind == PointerKind.Pressed) OnPointerPressed(e);
-            else if (kind == PointerKind.Released) OnPointerReleased(e);
-            else if (kind == PointerKind.Entered) OnPointerEntered(e);
-            else OnPointerExited(e);
-        }
-
-        internal Thickness Chrome
-        {
-            get
-            {
-                Thickness p = Padding, b = BorderThickness;
-                return new Thickness(p.Left + b.Left, p.Top + b.Top, p.Right + b.Right, p.Bottom + b.Bottom);
-            }
         }
     }
 
@@ -130,8 +79,6 @@ namespace Windows.UI.Xaml.Controls
         private readonly UIElement owner;
         private UIElement child;
         private object content;
-        private DataTemplate template;
-        private bool generated;
 
         internal ContentSlot(UIElement owner) { this.owner = owner; }
 
@@ -141,50 +88,36 @@ namespace Windows.UI.Xaml.Controls
 
         internal void Show(object newContent, DataTemplate newTemplate)
         {
-            UIElement next = null;
-            bool isGenerated = false;
-            if (newContent is UIElement) next = (UIElement)newContent;
-            else if (newContent != null && newTemplate != null)
-            {
-                next = generated && template == newTemplate ? child : newTemplate.LoadContent() as UIElement;
-                isGenerated = next != null;
-            }
+            UIElement next = newContent as UIElement;
+            bool generated = next == null && newContent != null && newTemplate != null;
+            if (generated) next = (UIElement)newTemplate.LoadContent();
             if (next != child)
             {
                 if (child != null && child.VisualParent == owner) child.VisualParent = null;
                 child = next;
                 if (next != null) next.VisualParent = owner;
             }
-            if (isGenerated && next is FrameworkElement) ((FrameworkElement)next).DataContext = newContent;
+            if (generated) ((FrameworkElement)next).DataContext = newContent;
             content = newContent;
-            template = newTemplate;
-            generated = isGenerated;
             LayoutManager.Invalidate();
         }
 
-        internal Size Measure(Size available, Thickness chrome, double fontSize)
+        internal Size Measure(Size available, Thickness chrome)
         {
-            var inner = new Size(Math.Max(0, available.Width - chrome.Left - chrome.Right), Math.Max(0, available.Height - chrome.Top - chrome.Bottom));
-            Size size = new Size(0, 0);
-            if (child != null)
-            {
-                child.Measure(inner);
-                size = child.DesiredSize;
-            }
-            else if (Text != null) size = TextBlock.MeasureText(Text, fontSize, 0, false, inner.Width);
+            if (Text == null) return FrameworkElement.MeasureChild(child, available, chrome);
+            Size size = TextBlock.MeasureText(Text, 15, 0, false, 0);
             return new Size(size.Width + chrome.Left + chrome.Right, size.Height + chrome.Top + chrome.Bottom);
         }
 
         internal void Arrange(Size final, Thickness chrome)
         {
-            if (child != null) child.Arrange(new Rect(chrome.Left, chrome.Top, Math.Max(0, final.Width - chrome.Left - chrome.Right), Math.Max(0, final.Height - chrome.Top - chrome.Bottom)));
+            FrameworkElement.ArrangeChild(child, final, chrome);
         }
     }
 
     public partial class ContentControl : Control
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(ContentControl), new PropertyMetadata(null, OnContentPropertyChanged));
-        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(ContentControl), new PropertyMetadata(null, OnContentTemplatePropertyChanged));
 
         internal readonly ContentSlot Slot;
 
@@ -194,24 +127,15 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public object Content { get { return GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
-        public DataTemplate ContentTemplate { get { return (DataTemplate)GetValue(ContentTemplateProperty); } set { SetValue(ContentTemplateProperty, value); } }
 
         protected virtual void OnContentChanged(object oldContent, object newContent) { }
 
         private static void OnContentPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (ContentControl)d;
-            var oldElement = e.OldValue as FrameworkElement;
-            if (oldElement != null && oldElement.LogicalParent == control) oldElement.LogicalParent = null;
-            var newElement = e.NewValue as FrameworkElement;
-            if (newElement != null) newElement.LogicalParent = control;
+            Reparent(control, e.OldValue, e.NewValue, false);
             control.RefreshContent();
             control.OnContentChanged(e.OldValue, e.NewValue);
-        }
-
-        private static void OnContentTemplatePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((ContentControl)d).RefreshContent();
         }
 
         // Untemplated, the control shows its content itself; templated, the template's ContentPresenters show it.
@@ -219,7 +143,7 @@ namespace Windows.UI.Xaml.Controls
         {
             if (TemplateRoot == null)
             {
-                Slot.Show(Content, ContentTemplate);
+                Slot.Show(Content, null);
                 return;
             }
             Slot.Show(null, null);
@@ -251,13 +175,13 @@ namespace Windows.UI.Xaml.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            return TemplateRoot != null ? base.MeasureOverride(availableSize) : Slot.Measure(availableSize, Chrome, FontSize);
+            return TemplateRoot != null ? base.MeasureOverride(availableSize) : Slot.Measure(availableSize, BorderThickness);
         }
 
         protected override Size ArrangeOverride(Size finalSize)
         {
             if (TemplateRoot != null) return base.ArrangeOverride(finalSize);
-            Slot.Arrange(finalSize, Chrome);
+            Slot.Arrange(finalSize, BorderThickness);
             return finalSize;
         }
     }
@@ -286,8 +210,7 @@ namespace Windows.UI.Xaml.Controls
         internal void Refresh()
         {
             var owner = TemplatedParent as ContentControl;
-            if (owner != null && !HasLocalValue(ContentProperty))
-                Slot.Show(owner.Content, HasLocalValue(ContentTemplateProperty) ? ContentTemplate : owner.ContentTemplate);
+            if (owner != null && !HasLocalValue(ContentProperty)) Slot.Show(owner.Content, null);
             else Slot.Show(Content, ContentTemplate);
         }
 
@@ -298,7 +221,7 @@ namespace Windows.UI.Xaml.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            return Slot.Measure(availableSize, new Thickness(0), 15);
+            return Slot.Measure(availableSize, new Thickness(0));
         }
 
         protected override Size ArrangeOverride(Size finalSize)
@@ -324,10 +247,7 @@ namespace Windows.UI.Xaml.Controls
         private static void OnContentPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (UserControl)d;
-            var oldElement = e.OldValue as FrameworkElement;
-            if (oldElement != null && oldElement.LogicalParent == control) oldElement.LogicalParent = null;
-            var newElement = e.NewValue as FrameworkElement;
-            if (newElement != null) newElement.LogicalParent = control;
+            Reparent(control, e.OldValue, e.NewValue, false);
             control.Slot.Show(e.NewValue, null);
         }
 
@@ -338,13 +258,12 @@ namespace Windows.UI.Xaml.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            return TemplateRoot != null ? base.MeasureOverride(availableSize) : Slot.Measure(availableSize, Chrome, FontSize);
+            return Slot.Measure(availableSize, BorderThickness);
         }
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            if (TemplateRoot != null) return base.ArrangeOverride(finalSize);
-            Slot.Arrange(finalSize, Chrome);
+            Slot.Arrange(finalSize, BorderThickness);
             return finalSize;
         }
     }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Windows.Foundation;
-using Windows.UI.Core;
 using Windows.UI.Text;
 using Windows.UI.Xaml.Media;
 using WindowsRuntimeHost;
@@ -16,40 +15,13 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register("Background", typeof(Brush), typeof(Border), new PropertyMetadata(null));
         public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof(Brush), typeof(Border), new PropertyMetadata(null));
         public static readonly DependencyProperty BorderThicknessProperty = DependencyProperty.Register("BorderThickness", typeof(Thickness), typeof(Border), new PropertyMetadata(new Thickness(0)));
-        public static readonly DependencyProperty CornerRadiusProperty = DependencyProperty.Register("CornerRadius", typeof(CornerRadius), typeof(Border), new PropertyMetadata(new CornerRadius(0)));
         public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register("Padding", typeof(Thickness), typeof(Border), new PropertyMetadata(new Thickness(0)));
 
         public UIElement Child { get { return (UIElement)GetValue(ChildProperty); } set { SetValue(ChildProperty, value); } }
         public Brush Background { get { return (Brush)GetValue(BackgroundProperty); } set { SetValue(BackgroundProperty, value); } }
         public Brush BorderBrush { get { return (Brush)GetValue(BorderBrushProperty); } set { SetValue(BorderBrushProperty, value); } }
         public Thickness BorderThickness { get { return (Thickness)GetValue(BorderThicknessProperty); } set { SetValue(BorderThicknessProperty, value); } }
-        public CornerRadius CornerRadius { get { return (CornerRadius)GetValue(CornerRadiusProperty); } set { SetValue(CornerRadiusProperty, value); } }
         public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
-
-        private static void OnChildChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            Host(d, e);
-        }
-
-        // Makes the new value of a single-child property a child of d (both visual and logical parent).
-        internal static void Host(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            var owner = (UIElement)d;
-            var old = e.OldValue as UIElement;
-            if (old != null)
-            {
-                if (old.VisualParent == owner) old.VisualParent = null;
-                var oldFe = old as FrameworkElement;
-                if (oldFe != null && oldFe.LogicalParent == owner) oldFe.LogicalParent = null;
-            }
-            var child = e.NewValue as UIElement;
-            if (child != null)
-            {
-                child.VisualParent = owner;
-                var fe = child as FrameworkElement;
-                if (fe != null) fe.LogicalParent = owner;
-            }
-        }
 
         private Thickness Chrome
         {
@@ -67,20 +39,12 @@ namespace Windows.UI.Xaml.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            Thickness c = Chrome;
-            Size size = new Size(0, 0);
-            if (Child != null)
-            {
-                Child.Measure(new Size(Math.Max(0, availableSize.Width - c.Left - c.Right), Math.Max(0, availableSize.Height - c.Top - c.Bottom)));
-                size = Child.DesiredSize;
-            }
-            return new Size(size.Width + c.Left + c.Right, size.Height + c.Top + c.Bottom);
+            return MeasureChild(Child, availableSize, Chrome);
         }
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            Thickness c = Chrome;
-            if (Child != null) Child.Arrange(new Rect(c.Left, c.Top, Math.Max(0, finalSize.Width - c.Left - c.Right), Math.Max(0, finalSize.Height - c.Top - c.Bottom)));
+            ArrangeChild(Child, finalSize, Chrome);
             return finalSize;
         }
     }
@@ -138,16 +102,13 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(TextBox), new PropertyMetadata(""));
         public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(TextBox), new PropertyMetadata(false));
-        public static readonly DependencyProperty TextWrappingProperty = DependencyProperty.Register("TextWrapping", typeof(TextWrapping), typeof(TextBox), new PropertyMetadata(TextWrapping.NoWrap));
 
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
         public bool IsReadOnly { get { return (bool)GetValue(IsReadOnlyProperty); } set { SetValue(IsReadOnlyProperty, value); } }
-        public TextWrapping TextWrapping { get { return (TextWrapping)GetValue(TextWrappingProperty); } set { SetValue(TextWrappingProperty, value); } }
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            if (TemplateRoot != null) return base.MeasureOverride(availableSize);
-            Size text = TextBlock.MeasureText(Text, FontSize, 0, TextWrapping == TextWrapping.Wrap, availableSize.Width - 16);
+            Size text = TextBlock.MeasureText(Text, 15, 0, false, 0);
             return new Size(Math.Max(64, text.Width + 16), Math.Max(32, text.Height + 12));
         }
     }
@@ -165,7 +126,6 @@ namespace Windows.UI.Xaml.Controls
 
     public sealed partial class ScrollViewerViewChangedEventArgs
     {
-        public ScrollViewerViewChangedEventArgs() { }
         public bool IsIntermediate { get; internal set; }
     }
 
@@ -183,7 +143,7 @@ namespace Windows.UI.Xaml.Controls
         public void ScrollToVerticalOffset(double offset)
         {
             SetValue(VerticalOffsetProperty, Math.Max(0, offset));
-            Shell.Enqueue(CoreDispatcherPriority.Normal, () => RaiseViewChanged(false));
+            Shell.Enqueue(() => RaiseViewChanged(false));
         }
 
         // A drag by the user (the host's scroll command): the view moves, an intermediate ViewChanged, then the final one.
@@ -201,15 +161,13 @@ namespace Windows.UI.Xaml.Controls
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            if (TemplateRoot != null) return base.MeasureOverride(availableSize);
-            Size content = Slot.Measure(new Size(availableSize.Width, double.PositiveInfinity), Chrome, FontSize);
+            Size content = Slot.Measure(new Size(availableSize.Width, double.PositiveInfinity), BorderThickness);
             extentHeight = content.Height;
             return new Size(Math.Min(content.Width, availableSize.Width), Math.Min(content.Height, availableSize.Height));
         }
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            if (TemplateRoot != null) return base.ArrangeOverride(finalSize);
             var child = Slot.Child;
             if (child != null) child.Arrange(new Rect(0, -VerticalOffset, finalSize.Width, Math.Max(extentHeight, finalSize.Height)));
             return finalSize;
@@ -219,24 +177,20 @@ namespace Windows.UI.Xaml.Controls
 
 namespace Windows.UI.Xaml.Controls.Primitives
 {
-    public enum EdgeTransitionLocation { Left = 0, Top = 1, Right = 2, Bottom = 3 }
-
     public partial class ButtonBase : ContentControl
     {
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(ButtonBase), new PropertyMetadata(null));
-        public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register("CommandParameter", typeof(object), typeof(ButtonBase), new PropertyMetadata(null));
 
         public ICommand Command { get { return (ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
-        public object CommandParameter { get { return GetValue(CommandParameterProperty); } set { SetValue(CommandParameterProperty, value); } }
 
         public event RoutedEventHandler Click;
 
-        // A tap on the button: Click, then the command with its parameter.
+        // A tap on the button: Click, then the command.
         internal void PerformClick()
         {
-            if (Click != null) Click(this, new RoutedEventArgs { OriginalSource = this });
+            if (Click != null) Click(this, new RoutedEventArgs());
             ICommand command = Command;
-            if (command != null && command.CanExecute(CommandParameter)) command.Execute(CommandParameter);
+            if (command != null && command.CanExecute(null)) command.Execute(null);
         }
     }
 
@@ -247,21 +201,14 @@ namespace Windows.UI.Xaml.Controls.Primitives
         public static readonly DependencyProperty IsOpenProperty = DependencyProperty.Register("IsOpen", typeof(bool), typeof(Popup), new PropertyMetadata(false, OnIsOpenChanged));
         public static readonly DependencyProperty HorizontalOffsetProperty = DependencyProperty.Register("HorizontalOffset", typeof(double), typeof(Popup), new PropertyMetadata(0.0));
         public static readonly DependencyProperty VerticalOffsetProperty = DependencyProperty.Register("VerticalOffset", typeof(double), typeof(Popup), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty IsLightDismissEnabledProperty = DependencyProperty.Register("IsLightDismissEnabled", typeof(bool), typeof(Popup), new PropertyMetadata(false));
 
         public UIElement Child { get { return (UIElement)GetValue(ChildProperty); } set { SetValue(ChildProperty, value); } }
         public bool IsOpen { get { return (bool)GetValue(IsOpenProperty); } set { SetValue(IsOpenProperty, value); } }
         public double HorizontalOffset { get { return (double)GetValue(HorizontalOffsetProperty); } set { SetValue(HorizontalOffsetProperty, value); } }
         public double VerticalOffset { get { return (double)GetValue(VerticalOffsetProperty); } set { SetValue(VerticalOffsetProperty, value); } }
-        public bool IsLightDismissEnabled { get { return (bool)GetValue(IsLightDismissEnabledProperty); } set { SetValue(IsLightDismissEnabledProperty, value); } }
 
         public event EventHandler<object> Opened;
         public event EventHandler<object> Closed;
-
-        private static void OnChildChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            Border.Host(d, e);
-        }
 
         private static void OnIsOpenChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -273,22 +220,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
                 if (popup.Opened != null) popup.Opened(popup, null);
             }
             else if (popup.Closed != null) popup.Closed(popup, null);
-        }
-
-        // The child is laid out by the host as a root of its own; in the tree a popup takes no room.
-        internal override IEnumerable<UIElement> InheritingChildren()
-        {
-            return Child != null ? new[] { Child } : NoChildren;
-        }
-
-        protected override Size MeasureOverride(Size availableSize)
-        {
-            return new Size(0, 0);
-        }
-
-        protected override Size ArrangeOverride(Size finalSize)
-        {
-            return finalSize;
         }
     }
 }

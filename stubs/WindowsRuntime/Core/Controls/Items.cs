@@ -4,14 +4,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.ComponentModel;
-using Windows.Foundation;
 using Windows.UI.Xaml.Controls.Primitives;
 using WindowsRuntimeHost;
 
 namespace Windows.UI.Xaml.Controls
 {
-    public enum ListViewSelectionMode { None = 0, Single = 1, Multiple = 2, Extended = 3 }
+    public enum ListViewSelectionMode { None = 0 }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -19,25 +17,15 @@ namespace Windows.UI.Xaml.Controls
 
     public partial class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList<object> removedItems, IList<object> addedItems)
-        {
-            RemovedItems = removedItems;
-            AddedItems = addedItems;
-        }
-
-        public IList<object> AddedItems { get; private set; }
-        public IList<object> RemovedItems { get; private set; }
     }
 
     public sealed partial class ItemClickEventArgs : RoutedEventArgs
     {
-        public ItemClickEventArgs() { }
         public object ClickedItem { get; internal set; }
     }
 
     public sealed partial class SemanticZoomViewChangedEventArgs
     {
-        public SemanticZoomViewChangedEventArgs() { }
         public bool IsSourceZoomedInView { get; set; }
     }
 
@@ -49,8 +37,6 @@ namespace Windows.UI.Xaml.Controls
             Items.Clear();
             if (source != null)
                 foreach (object item in source) Items.Add(item);
-            OnPropertyChanged(new PropertyChangedEventArgs("Count"));
-            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
     }
@@ -60,7 +46,7 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(object), typeof(ItemsControl), new PropertyMetadata(null, OnItemsSourceChanged));
         public static readonly DependencyProperty ItemTemplateProperty = DependencyProperty.Register("ItemTemplate", typeof(DataTemplate), typeof(ItemsControl), new PropertyMetadata(null, OnItemTemplateChanged));
-        public static readonly DependencyProperty ItemsPanelProperty = DependencyProperty.Register("ItemsPanel", typeof(ItemsPanelTemplate), typeof(ItemsControl), new PropertyMetadata(null, OnItemsPanelChanged));
+        public static readonly DependencyProperty ItemsPanelProperty = DependencyProperty.Register("ItemsPanel", typeof(ItemsPanelTemplate), typeof(ItemsControl), new PropertyMetadata(null));
 
         private readonly List<UIElement> containers = new List<UIElement>();
         private Panel host;
@@ -90,17 +76,11 @@ namespace Windows.UI.Xaml.Controls
         {
             switch (e.Action)
             {
-                case NotifyCollectionChangedAction.Add when e.NewStartingIndex >= 0:
+                case NotifyCollectionChangedAction.Add:
                     for (int i = 0; i < e.NewItems.Count; i++) Items.Insert(e.NewStartingIndex + i, e.NewItems[i]);
                     break;
-                case NotifyCollectionChangedAction.Remove when e.OldStartingIndex >= 0:
+                case NotifyCollectionChangedAction.Remove:
                     for (int i = 0; i < e.OldItems.Count; i++) Items.RemoveAt(e.OldStartingIndex);
-                    break;
-                case NotifyCollectionChangedAction.Replace when e.NewStartingIndex >= 0:
-                    for (int i = 0; i < e.NewItems.Count; i++) Items[e.NewStartingIndex + i] = e.NewItems[i];
-                    break;
-                case NotifyCollectionChangedAction.Move when e.OldStartingIndex >= 0:
-                    Items.Move(e.OldStartingIndex, e.NewStartingIndex);
                     break;
                 default:
                     Items.ResetTo(ItemsSource as IEnumerable);
@@ -113,17 +93,7 @@ namespace Windows.UI.Xaml.Controls
             ((ItemsControl)d).Regenerate();
         }
 
-        private static void OnItemsPanelChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            var control = (ItemsControl)d;
-            if (control.host == null) return;
-            control.host.Children.Clear();
-            if (control.host.VisualParent != null) control.host.VisualParent = null;
-            control.host = null;
-            LayoutManager.Invalidate();
-        }
-
-        // The panel holding the containers (ItemsPanel, else a StackPanel); shown by the control or the ItemsPresenter of its template.
+        // The panel holding the containers (ItemsPanel, else a StackPanel), shown by the control.
         internal Panel ItemsHost
         {
             get
@@ -132,7 +102,6 @@ namespace Windows.UI.Xaml.Controls
                 {
                     host = CreateItemsHost();
                     host.VisualParent = this;
-                    foreach (var container in containers) host.Children.Add(container);
                 }
                 return host;
             }
@@ -158,17 +127,6 @@ namespace Windows.UI.Xaml.Controls
                 case NotifyCollectionChangedAction.Remove:
                     for (int i = 0; i < e.OldItems.Count; i++) Remove(e.OldStartingIndex);
                     break;
-                case NotifyCollectionChangedAction.Replace:
-                    Remove(e.NewStartingIndex);
-                    Insert(e.NewStartingIndex, e.NewItems[0]);
-                    break;
-                case NotifyCollectionChangedAction.Move:
-                    UIElement moved = containers[e.OldStartingIndex];
-                    Remove(e.OldStartingIndex);
-                    Panel panel = ItemsHost;
-                    containers.Insert(e.NewStartingIndex, moved);
-                    panel.Children.Insert(e.NewStartingIndex, moved);
-                    break;
                 default:
                     Regenerate();
                     break;
@@ -187,13 +145,8 @@ namespace Windows.UI.Xaml.Controls
 
         private void Insert(int index, object item)
         {
-            UIElement container;
-            if (IsItemItsOwnContainerOverride(item)) container = (UIElement)item;
-            else
-            {
-                container = (UIElement)GetContainerForItemOverride();
-                PrepareContainerForItemOverride(container, item);
-            }
+            var container = item as UIElement;
+            if (container == null) container = new ContentPresenter { DataContext = item, ContentTemplate = ItemTemplate, Content = item };
             Panel panel = ItemsHost;
             containers.Insert(index, container);
             panel.Children.Insert(index, container);
@@ -205,34 +158,6 @@ namespace Windows.UI.Xaml.Controls
             ItemsHost.Children.RemoveAt(index);
         }
 
-        protected virtual bool IsItemItsOwnContainerOverride(object item)
-        {
-            return item is UIElement;
-        }
-
-        protected virtual DependencyObject GetContainerForItemOverride()
-        {
-            return new ContentPresenter();
-        }
-
-        protected virtual void PrepareContainerForItemOverride(DependencyObject element, object item)
-        {
-            var fe = element as FrameworkElement;
-            if (fe != null) fe.DataContext = item;
-            var presenter = element as ContentPresenter;
-            if (presenter != null)
-            {
-                presenter.ContentTemplate = ItemTemplate;
-                presenter.Content = item;
-            }
-            var control = element as ContentControl;
-            if (control != null)
-            {
-                control.ContentTemplate = ItemTemplate;
-                control.Content = item;
-            }
-        }
-
         internal UIElement ContainerFromIndex(int index)
         {
             return index >= 0 && index < containers.Count ? containers[index] : null;
@@ -240,8 +165,7 @@ namespace Windows.UI.Xaml.Controls
 
         internal object ItemFromContainer(UIElement container)
         {
-            int index = containers.IndexOf(container);
-            return index >= 0 ? Items[index] : null;
+            return Items[containers.IndexOf(container)];
         }
 
         // The items control whose item container this is (the nearest items control above it, if it holds it).
@@ -263,44 +187,32 @@ namespace Windows.UI.Xaml.Controls
     public partial class ListViewBase : Selector, ISemanticZoomInformation
     {
         public static readonly DependencyProperty IsItemClickEnabledProperty = DependencyProperty.Register("IsItemClickEnabled", typeof(bool), typeof(ListViewBase), new PropertyMetadata(false));
-        public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register("SelectionMode", typeof(ListViewSelectionMode), typeof(ListViewBase), new PropertyMetadata(ListViewSelectionMode.Single));
+        public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register("SelectionMode", typeof(ListViewSelectionMode), typeof(ListViewBase), new PropertyMetadata(ListViewSelectionMode.None));
 
         public bool IsItemClickEnabled { get { return (bool)GetValue(IsItemClickEnabledProperty); } set { SetValue(IsItemClickEnabledProperty, value); } }
         public ListViewSelectionMode SelectionMode { get { return (ListViewSelectionMode)GetValue(SelectionModeProperty); } set { SetValue(SelectionModeProperty, value); } }
 
         public event ItemClickEventHandler ItemClick;
 
-        // A tap on one of its item containers: ItemClick when enabled, else the item is selected (unless SelectionMode is None).
+        // A tap on one of its item containers: ItemClick when enabled.
         internal void TapItem(object item)
         {
-            if (IsItemClickEnabled)
-            {
-                if (ItemClick != null) ItemClick(this, new ItemClickEventArgs { ClickedItem = item, OriginalSource = this });
-            }
-            else if (SelectionMode != ListViewSelectionMode.None) SelectedItem = item;
+            if (IsItemClickEnabled && ItemClick != null) ItemClick(this, new ItemClickEventArgs { ClickedItem = item });
         }
     }
 
     public partial class ListView : ListViewBase
     {
-        protected override DependencyObject GetContainerForItemOverride() { return new ListViewItem(); }
     }
 
     public partial class GridView : ListViewBase
     {
-        protected override DependencyObject GetContainerForItemOverride() { return new GridViewItem(); }
     }
-
-    public partial class ListViewItem : SelectorItem { }
-    public partial class GridViewItem : SelectorItem { }
-    public partial class FlipViewItem : SelectorItem { }
 
     // Shows the selected item only; selects the first item when items arrive and keeps its item when others come or go.
     public partial class FlipView : Selector
     {
         internal override bool SelectsFirstItem { get { return true; } }
-
-        protected override DependencyObject GetContainerForItemOverride() { return new FlipViewItem(); }
 
         internal override Panel CreateItemsHost() { return new FlipViewPanel(this); }
 
@@ -315,8 +227,8 @@ namespace Windows.UI.Xaml.Controls
     // Holds a zoomed-in and a zoomed-out view; only the active one shows.
     public sealed partial class SemanticZoom : Control
     {
-        public static readonly DependencyProperty ZoomedInViewProperty = DependencyProperty.Register("ZoomedInView", typeof(ISemanticZoomInformation), typeof(SemanticZoom), new PropertyMetadata(null, OnViewChanged));
-        public static readonly DependencyProperty ZoomedOutViewProperty = DependencyProperty.Register("ZoomedOutView", typeof(ISemanticZoomInformation), typeof(SemanticZoom), new PropertyMetadata(null, OnViewChanged));
+        public static readonly DependencyProperty ZoomedInViewProperty = DependencyProperty.Register("ZoomedInView", typeof(ISemanticZoomInformation), typeof(SemanticZoom), new PropertyMetadata(null, OnChildChanged));
+        public static readonly DependencyProperty ZoomedOutViewProperty = DependencyProperty.Register("ZoomedOutView", typeof(ISemanticZoomInformation), typeof(SemanticZoom), new PropertyMetadata(null, OnChildChanged));
         public static readonly DependencyProperty IsZoomedInViewActiveProperty = DependencyProperty.Register("IsZoomedInViewActive", typeof(bool), typeof(SemanticZoom), new PropertyMetadata(true));
 
         public ISemanticZoomInformation ZoomedInView { get { return (ISemanticZoomInformation)GetValue(ZoomedInViewProperty); } set { SetValue(ZoomedInViewProperty, value); } }
@@ -330,11 +242,6 @@ namespace Windows.UI.Xaml.Controls
             var args = new SemanticZoomViewChangedEventArgs { IsSourceZoomedInView = IsZoomedInViewActive };
             if (ViewChangeStarted != null) ViewChangeStarted(this, args);
             IsZoomedInViewActive = !args.IsSourceZoomedInView;
-        }
-
-        private static void OnViewChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            Border.Host(d, e);
         }
 
         internal override IEnumerable<UIElement> UntemplatedChildren()
@@ -354,14 +261,10 @@ namespace Windows.UI.Xaml.Controls
 
 namespace Windows.UI.Xaml.Controls.Primitives
 {
-    public partial class SelectorItem : ContentControl
-    {
-    }
-
     public partial class Selector : ItemsControl
     {
         public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register("SelectedIndex", typeof(int), typeof(Selector), new PropertyMetadata(-1, OnSelectedIndexChanged));
-        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(Selector), new PropertyMetadata(null, OnSelectedItemChanged));
+        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(Selector), new PropertyMetadata(null));
 
         private bool selecting;
 
@@ -380,13 +283,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
             selector.Select(index >= 0 && index < selector.Items.Count ? index : -1, selector.SelectedItem);
         }
 
-        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            var selector = (Selector)d;
-            if (selector.selecting) return;
-            selector.Select(selector.Items.IndexOf(e.NewValue), e.OldValue);
-        }
-
         private void Select(int index, object oldItem)
         {
             object item = index >= 0 ? Items[index] : null;
@@ -401,10 +297,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
                 selecting = false;
             }
             LayoutManager.Invalidate();
-            if (Equals(oldItem, item)) return;
-            var removed = oldItem != null ? new List<object> { oldItem } : new List<object>();
-            var added = item != null ? new List<object> { item } : new List<object>();
-            if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs(removed, added) { OriginalSource = this });
+            if (!Equals(oldItem, item) && SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
         }
 
         // The selected item stays selected wherever it moves; when it goes, a FlipView takes its neighbour (or the first item).

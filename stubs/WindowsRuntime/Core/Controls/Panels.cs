@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Windows.Foundation;
 using Windows.UI.Xaml.Media;
-using WindowsRuntimeHost;
 
 namespace Windows.UI.Xaml.Controls
 {
@@ -20,44 +19,21 @@ namespace Windows.UI.Xaml.Controls
         protected override void InsertItem(int index, UIElement item)
         {
             base.InsertItem(index, item);
-            Attach(item);
+            FrameworkElement.Reparent(owner, null, item, true);
         }
 
         protected override void RemoveItem(int index)
         {
             UIElement item = this[index];
             base.RemoveItem(index);
-            Detach(item);
-        }
-
-        protected override void SetItem(int index, UIElement item)
-        {
-            Detach(this[index]);
-            base.SetItem(index, item);
-            Attach(item);
+            FrameworkElement.Reparent(owner, item, null, true);
         }
 
         protected override void ClearItems()
         {
             var old = new List<UIElement>(this);
             base.ClearItems();
-            foreach (var item in old) Detach(item);
-        }
-
-        private void Attach(UIElement item)
-        {
-            item.VisualParent = owner;
-            var fe = item as FrameworkElement;
-            if (fe != null) fe.LogicalParent = owner;
-            LayoutManager.Invalidate();
-        }
-
-        private void Detach(UIElement item)
-        {
-            if (item.VisualParent == owner) item.VisualParent = null;
-            var fe = item as FrameworkElement;
-            if (fe != null && fe.LogicalParent == owner) fe.LogicalParent = null;
-            LayoutManager.Invalidate();
+            foreach (var item in old) FrameworkElement.Reparent(owner, item, null, true);
         }
     }
 
@@ -128,20 +104,6 @@ namespace Windows.UI.Xaml.Controls
         public static double GetLeft(UIElement element) { return (double)element.GetValue(LeftProperty); }
         public static void SetLeft(UIElement element, double length) { element.SetValue(LeftProperty, length); }
         public static double GetTop(UIElement element) { return (double)element.GetValue(TopProperty); }
-        public static void SetTop(UIElement element, double length) { element.SetValue(TopProperty, length); }
-
-        protected override Size MeasureOverride(Size availableSize)
-        {
-            foreach (var child in ShownChildren()) child.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
-            return new Size(0, 0);
-        }
-
-        protected override Size ArrangeOverride(Size finalSize)
-        {
-            foreach (var child in ShownChildren())
-                child.Arrange(new Rect(GetLeft(child), GetTop(child), child.DesiredSize.Width, child.DesiredSize.Height));
-            return finalSize;
-        }
     }
 
     public sealed partial class RowDefinition : DependencyObject
@@ -150,143 +112,107 @@ namespace Windows.UI.Xaml.Controls
         public GridLength Height { get { return (GridLength)GetValue(HeightProperty); } set { SetValue(HeightProperty, value); } }
     }
 
-    public sealed partial class ColumnDefinition : DependencyObject
-    {
-        public static readonly DependencyProperty WidthProperty = DependencyProperty.Register("Width", typeof(GridLength), typeof(ColumnDefinition), new PropertyMetadata(new GridLength(1, GridUnitType.Star)));
-        public GridLength Width { get { return (GridLength)GetValue(WidthProperty); } set { SetValue(WidthProperty, value); } }
-    }
-
     public sealed partial class RowDefinitionCollection : Collection<RowDefinition>
     {
     }
 
-    public sealed partial class ColumnDefinitionCollection : Collection<ColumnDefinition>
-    {
-    }
-
-    // Rows and columns sized Pixel, Auto (largest child) or Star (a share of what is left; like Auto when the space is unbounded).
+    // Rows sized Pixel, Auto (tallest child) or Star (a share of what is left; like Auto when the space is unbounded), in one column.
     public partial class Grid : Panel
     {
         public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), new PropertyMetadata(0));
-        public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), new PropertyMetadata(0));
-        public static readonly DependencyProperty RowSpanProperty = DependencyProperty.RegisterAttached("RowSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-        public static readonly DependencyProperty ColumnSpanProperty = DependencyProperty.RegisterAttached("ColumnSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
 
         public Grid()
         {
             RowDefinitions = new RowDefinitionCollection();
-            ColumnDefinitions = new ColumnDefinitionCollection();
         }
 
         public RowDefinitionCollection RowDefinitions { get; private set; }
-        public ColumnDefinitionCollection ColumnDefinitions { get; private set; }
 
         private List<GridLength> Rows { get { return RowDefinitions.Count > 0 ? RowDefinitions.Select(r => r.Height).ToList() : new List<GridLength> { new GridLength(1, GridUnitType.Star) }; } }
-        private List<GridLength> Columns { get { return ColumnDefinitions.Count > 0 ? ColumnDefinitions.Select(c => c.Width).ToList() : new List<GridLength> { new GridLength(1, GridUnitType.Star) }; } }
 
-        private static int Cell(UIElement e, DependencyProperty dp, int count) { return Math.Max(0, Math.Min(count - 1, (int)e.GetValue(dp))); }
-        private static int Span(UIElement e, DependencyProperty dp, int start, int count) { return Math.Max(1, Math.Min(count - start, (int)e.GetValue(dp))); }
+        private static int Row(UIElement e, int count) { return Math.Max(0, Math.Min(count - 1, (int)e.GetValue(RowProperty))); }
 
-        private static double Sum(double[] sizes, int start, int span)
+        private static double[] Heights(List<GridLength> rows, double available, List<UIElement> children)
         {
-            double total = 0;
-            for (int i = start; i < start + span; i++) total += sizes[i];
-            return total;
-        }
-
-        private double[] Sizes(List<GridLength> defs, double available, List<UIElement> children, DependencyProperty at, DependencyProperty span, bool widths)
-        {
-            var sizes = new double[defs.Count];
+            var sizes = new double[rows.Count];
             double used = 0, stars = 0;
-            for (int i = 0; i < defs.Count; i++)
+            for (int i = 0; i < rows.Count; i++)
             {
-                if (defs[i].IsAbsolute) sizes[i] = defs[i].Value;
-                else if (defs[i].IsStar && !double.IsInfinity(available))
+                if (rows[i].IsAbsolute) sizes[i] = rows[i].Value;
+                else if (rows[i].IsStar && !double.IsInfinity(available))
                 {
-                    stars += defs[i].Value;
+                    stars += rows[i].Value;
                     continue;
                 }
                 else
                 {
                     foreach (var child in children)
-                        if (Cell(child, at, defs.Count) == i && Span(child, span, i, defs.Count) == 1)
-                            sizes[i] = Math.Max(sizes[i], widths ? child.DesiredSize.Width : child.DesiredSize.Height);
+                        if (Row(child, rows.Count) == i) sizes[i] = Math.Max(sizes[i], child.DesiredSize.Height);
                 }
                 used += sizes[i];
             }
-            for (int i = 0; i < defs.Count; i++)
-                if (defs[i].IsStar && stars > 0) sizes[i] = Math.Max(0, available - used) * defs[i].Value / stars;
+            for (int i = 0; i < rows.Count; i++)
+                if (rows[i].IsStar && stars > 0) sizes[i] = Math.Max(0, available - used) * rows[i].Value / stars;
             return sizes;
+        }
+
+        private static double Widest(List<UIElement> children)
+        {
+            return children.Select(c => c.DesiredSize.Width).DefaultIfEmpty(0).Max();
         }
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            List<GridLength> rows = Rows, cols = Columns;
+            List<GridLength> rows = Rows;
             var children = ShownChildren().ToList();
             foreach (var child in children)
             {
-                // Only children in Auto (or unbounded Star) cells need their natural size before the cells are known.
-                GridLength c = cols[Cell(child, ColumnProperty, cols.Count)], r = rows[Cell(child, RowProperty, rows.Count)];
-                if (c.IsAuto || r.IsAuto || (c.IsStar && double.IsInfinity(availableSize.Width)) || (r.IsStar && double.IsInfinity(availableSize.Height)))
+                // Only children in Auto (or unbounded) cells need their natural size before the cells are known.
+                GridLength r = rows[Row(child, rows.Count)];
+                if (r.IsAuto || double.IsInfinity(availableSize.Width) || (r.IsStar && double.IsInfinity(availableSize.Height)))
                     child.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
             }
-            double[] cw = Sizes(cols, availableSize.Width, children, ColumnProperty, ColumnSpanProperty, true);
-            double[] rh = Sizes(rows, availableSize.Height, children, RowProperty, RowSpanProperty, false);
-            foreach (var child in children)
-            {
-                int c = Cell(child, ColumnProperty, cols.Count), r = Cell(child, RowProperty, rows.Count);
-                child.Measure(new Size(Sum(cw, c, Span(child, ColumnSpanProperty, c, cols.Count)), Sum(rh, r, Span(child, RowSpanProperty, r, rows.Count))));
-            }
-            // The desired size counts star rows and columns by their content.
-            double[] dw = Sizes(cols, double.PositiveInfinity, children, ColumnProperty, ColumnSpanProperty, true);
-            double[] dh = Sizes(rows, double.PositiveInfinity, children, RowProperty, RowSpanProperty, false);
-            return new Size(dw.Sum(), dh.Sum());
+            double width = double.IsInfinity(availableSize.Width) ? Widest(children) : availableSize.Width;
+            double[] heights = Heights(rows, availableSize.Height, children);
+            foreach (var child in children) child.Measure(new Size(width, heights[Row(child, rows.Count)]));
+            // The desired size counts star rows by their content.
+            return new Size(Widest(children), Heights(rows, double.PositiveInfinity, children).Sum());
         }
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            List<GridLength> rows = Rows, cols = Columns;
+            List<GridLength> rows = Rows;
             var children = ShownChildren().ToList();
-            double[] cw = Sizes(cols, finalSize.Width, children, ColumnProperty, ColumnSpanProperty, true);
-            double[] rh = Sizes(rows, finalSize.Height, children, RowProperty, RowSpanProperty, false);
+            double[] heights = Heights(rows, finalSize.Height, children);
             foreach (var child in children)
             {
-                int c = Cell(child, ColumnProperty, cols.Count), r = Cell(child, RowProperty, rows.Count);
-                child.Arrange(new Rect(Sum(cw, 0, c), Sum(rh, 0, r), Sum(cw, c, Span(child, ColumnSpanProperty, c, cols.Count)), Sum(rh, r, Span(child, RowSpanProperty, r, rows.Count))));
+                int r = Row(child, rows.Count);
+                child.Arrange(new Rect(0, heights.Take(r).Sum(), finalSize.Width, heights[r]));
             }
             return finalSize;
         }
     }
 
-    // Cells the size of the first child (or ItemWidth/ItemHeight), filled row by row (Horizontal) or column by column.
+    // Cells the size of the first child, MaximumRowsOrColumns to a line, filled row by row (Horizontal) or column by column.
     public sealed partial class VariableSizedWrapGrid : Panel
     {
         public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register("Orientation", typeof(Orientation), typeof(VariableSizedWrapGrid), new PropertyMetadata(Orientation.Vertical));
         public static readonly DependencyProperty MaximumRowsOrColumnsProperty = DependencyProperty.Register("MaximumRowsOrColumns", typeof(int), typeof(VariableSizedWrapGrid), new PropertyMetadata(-1));
-        public static readonly DependencyProperty ItemWidthProperty = DependencyProperty.Register("ItemWidth", typeof(double), typeof(VariableSizedWrapGrid), new PropertyMetadata(double.NaN));
-        public static readonly DependencyProperty ItemHeightProperty = DependencyProperty.Register("ItemHeight", typeof(double), typeof(VariableSizedWrapGrid), new PropertyMetadata(double.NaN));
 
         private Size cell;
-        private int perLine;
 
         public Orientation Orientation { get { return (Orientation)GetValue(OrientationProperty); } set { SetValue(OrientationProperty, value); } }
         public int MaximumRowsOrColumns { get { return (int)GetValue(MaximumRowsOrColumnsProperty); } set { SetValue(MaximumRowsOrColumnsProperty, value); } }
-        public double ItemWidth { get { return (double)GetValue(ItemWidthProperty); } set { SetValue(ItemWidthProperty, value); } }
-        public double ItemHeight { get { return (double)GetValue(ItemHeightProperty); } set { SetValue(ItemHeightProperty, value); } }
 
         protected override Size MeasureOverride(Size availableSize)
         {
             var children = ShownChildren().ToList();
             if (children.Count == 0) return new Size(0, 0);
             children[0].Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
-            cell = new Size(double.IsNaN(ItemWidth) ? children[0].DesiredSize.Width : ItemWidth, double.IsNaN(ItemHeight) ? children[0].DesiredSize.Height : ItemHeight);
+            cell = children[0].DesiredSize;
             foreach (var child in children) child.Measure(cell);
-            bool horizontal = Orientation == Orientation.Horizontal;
-            double room = horizontal ? availableSize.Width / cell.Width : availableSize.Height / cell.Height;
-            perLine = MaximumRowsOrColumns > 0 ? MaximumRowsOrColumns : double.IsInfinity(room) || double.IsNaN(room) ? children.Count : Math.Max(1, (int)room);
-            int lines = (children.Count + perLine - 1) / perLine;
-            int inLine = Math.Min(perLine, children.Count);
-            return horizontal ? new Size(inLine * cell.Width, lines * cell.Height) : new Size(lines * cell.Width, inLine * cell.Height);
+            int perLine = MaximumRowsOrColumns, lines = (children.Count + perLine - 1) / perLine, inLine = Math.Min(perLine, children.Count);
+            return Orientation == Orientation.Horizontal ? new Size(inLine * cell.Width, lines * cell.Height) : new Size(lines * cell.Width, inLine * cell.Height);
         }
 
         protected override Size ArrangeOverride(Size finalSize)
@@ -295,7 +221,7 @@ namespace Windows.UI.Xaml.Controls
             bool horizontal = Orientation == Orientation.Horizontal;
             foreach (var child in ShownChildren())
             {
-                int along = i % perLine, line = i / perLine;
+                int along = i % MaximumRowsOrColumns, line = i / MaximumRowsOrColumns;
                 double x = horizontal ? along * cell.Width : line * cell.Width, y = horizontal ? line * cell.Height : along * cell.Height;
                 child.Arrange(new Rect(x, y, cell.Width, cell.Height));
                 i++;

@@ -9,7 +9,7 @@ using Windows.UI.Xaml.Controls.Primitives;
 namespace WindowsRuntimeHost
 {
     // One pass: applies styles and templates to what is live (under the window's content or an open popup), measures and
-    // arranges it, then raises Unloaded, SizeChanged and Loaded.
+    // arranges it, then raises SizeChanged and Loaded (again for elements that left and came back).
     internal static class LayoutManager
     {
         internal static bool Dirty;
@@ -43,7 +43,7 @@ namespace WindowsRuntimeHost
                 foreach (var popup in popups)
                 {
                     if (popup.VisualParent == null) Walk(popup, null, live, seen);
-                    if (popup.Child != null && seen.Contains(popup)) Walk(popup.Child, popup, live, seen);
+                    if (seen.Contains(popup)) Walk(popup.Child, popup, live, seen);
                 }
 
                 // Changes made while templates were applied are covered by the measure below.
@@ -69,18 +69,16 @@ namespace WindowsRuntimeHost
                 var nowSet = new HashSet<FrameworkElement>(now);
                 foreach (var element in loaded)
                 {
-                    if (nowSet.Contains(element) || !element.IsLoaded) continue;
+                    if (nowSet.Contains(element)) continue;
                     element.IsLoaded = false;
                     element.ReportedSize = new Size(0, 0);
-                    element.RaiseUnloaded();
                 }
                 loaded = now;
                 foreach (var element in now)
                 {
-                    if (element.RenderSize == element.ReportedSize) continue;
-                    Size previous = element.ReportedSize;
+                    if (element.RenderSize.Equals(element.ReportedSize)) continue;
                     element.ReportedSize = element.RenderSize;
-                    element.RaiseSizeChanged(previous);
+                    element.RaiseSizeChanged();
                 }
                 foreach (var element in now)
                 {
@@ -109,11 +107,6 @@ namespace WindowsRuntimeHost
         private static void Place(Popup popup, Rect bounds)
         {
             UIElement child = popup.Child;
-            if (child == null)
-            {
-                popup.RenderSize = new Size(0, 0);
-                return;
-            }
             child.Measure(new Size(bounds.Width, bounds.Height));
             double x = Canvas.GetLeft(popup) + popup.HorizontalOffset, y = Canvas.GetTop(popup) + popup.VerticalOffset;
             child.Arrange(new Rect(x, y, child.DesiredSize.Width, child.DesiredSize.Height));

@@ -32,10 +32,9 @@ namespace WindowsRuntimeHost
             "  quit                 leave\n";
 
         private static readonly object gate = new object();
-        private static readonly List<KeyValuePair<CoreDispatcherPriority, Action>> queue = new List<KeyValuePair<CoreDispatcherPriority, Action>>();
+        private static readonly Queue<Action> queue = new Queue<Action>();
         private static readonly UiContext context = new UiContext();
         private static int pendingOperations;
-        private static Thread uiThread;
         private static bool quit;
 
         // Open popups, in the order they opened (the last lies on top).
@@ -44,16 +43,11 @@ namespace WindowsRuntimeHost
         // Message dialogs on screen: the async operations awaiting them wait for the user, not for the UI loop.
         internal static int OpenDialogs;
 
-        internal static bool IsUiThread
-        {
-            get { return Thread.CurrentThread == uiThread; }
-        }
-
-        internal static void Enqueue(CoreDispatcherPriority priority, Action action)
+        internal static void Enqueue(Action action)
         {
             lock (gate)
             {
-                queue.Add(new KeyValuePair<CoreDispatcherPriority, Action>(priority, action));
+                queue.Enqueue(action);
                 Monitor.PulseAll(gate);
             }
         }
@@ -63,25 +57,7 @@ namespace WindowsRuntimeHost
         {
             public override void Post(SendOrPostCallback d, object state)
             {
-                Enqueue(CoreDispatcherPriority.Normal, () => d(state));
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                if (IsUiThread)
-                {
-                    d(state);
-                    return;
-                }
-                using (var done = new ManualResetEventSlim())
-                {
-                    Enqueue(CoreDispatcherPriority.Normal, () =>
-                    {
-                        try { d(state); }
-                        finally { done.Set(); }
-                    });
-                    done.Wait();
-                }
+                Enqueue(() => d(state));
             }
 
             public override void OperationStarted()
@@ -94,52 +70,39 @@ namespace WindowsRuntimeHost
                 Interlocked.Decrement(ref pendingOperations);
                 lock (gate) Monitor.PulseAll(gate);
             }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
         }
 
-        // The calling thread becomes the UI thread for the duration.
-        private static SynchronizationContext Enter()
+        // Runs action with the calling thread as the UI thread.
+        private static void OnUiThread(Action action)
         {
-            uiThread = Thread.CurrentThread;
             SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(context);
-            return previous;
-        }
-
-        private static void Leave(SynchronizationContext previous)
-        {
-            SynchronizationContext.SetSynchronizationContext(previous);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
         }
 
         // Creates the app, launches it (OnLaunched) and runs until idle.
         public static void Launch(Func<Application> createApplication)
         {
-            SynchronizationContext previous = Enter();
-            try
-            {
-                createApplication().Launch("");
-            }
-            finally
-            {
-                Leave(previous);
-            }
+            OnUiThread(() => createApplication().Launch(""));
             RunUntilIdle();
         }
 
         // Runs queued work and layout until nothing is left, waiting (at most 5 s) for pending async operations to post back.
         public static void RunUntilIdle()
         {
-            SynchronizationContext previous = Enter();
-            try
+            OnUiThread(() =>
             {
                 DateTime deadline = DateTime.UtcNow.AddSeconds(5);
                 for (int steps = 0; steps < 100000; steps++)
                 {
-                    Action next = Take(false);
+                    Action next = Take();
                     if (next != null)
                     {
                         next();
@@ -150,12 +113,6 @@ namespace WindowsRuntimeHost
                         LayoutManager.Pass();
                         continue;
                     }
-                    next = Take(true);
-                    if (next != null)
-                    {
-                        next();
-                        continue;
-                    }
                     lock (gate)
                     {
                         if (queue.Count > 0) continue;
@@ -163,25 +120,12 @@ namespace WindowsRuntimeHost
                         Monitor.Wait(gate, 50);
                     }
                 }
-            }
-            finally
-            {
-                Leave(previous);
-            }
+            });
         }
 
-        private static Action Take(bool lowToo)
+        private static Action Take()
         {
-            lock (gate)
-            {
-                int best = -1;
-                for (int i = 0; i < queue.Count; i++)
-                    if (best < 0 || queue[i].Key > queue[best].Key) best = i;
-                if (best < 0 || (!lowToo && queue[best].Key < CoreDispatcherPriority.Normal)) return null;
-                Action action = queue[best].Value;
-                queue.RemoveAt(best);
-                return action;
-            }
+            lock (gate) return queue.Count > 0 ? queue.Dequeue() : null;
         }
 
         // Reads commands, one a line, until quit or the end of input; shows the screen after each.
@@ -216,9 +160,13 @@ namespace WindowsRuntimeHost
             int space = line.IndexOf(' ');
             string verb = (space < 0 ? line : line.Substring(0, space)).ToLowerInvariant();
             string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+            if (verb == "quit")
+            {
+                quit = true;
+                return "";
+            }
             var output = new StringBuilder();
-            SynchronizationContext previous = Enter();
-            try
+            OnUiThread(() =>
             {
                 switch (verb)
                 {
@@ -243,7 +191,7 @@ namespace WindowsRuntimeHost
                         }
                         string target = rest.Substring(0, last).Trim();
                         UIElement found = Find(target);
-                        UIElement at = found == null ? null : verb == "scroll" ? Near<ScrollViewer>(found) : (UIElement)Near<FlipView>(found);
+                        UIElement at = found == null ? null : Search(found, e => verb == "scroll" ? e is ScrollViewer : e is FlipView, null);
                         if (at == null) output.AppendLine("No " + (verb == "scroll" ? "ScrollViewer" : "FlipView") + " at or in '" + target + "'.");
                         else if (verb == "scroll") ((ScrollViewer)at).Drag(number);
                         else ((FlipView)at).SelectedIndex = (int)number;
@@ -258,21 +206,13 @@ namespace WindowsRuntimeHost
                         Window.Current.RaiseActivated(CoreWindowActivationState.CodeActivated);
                         break;
                     case "suspend":
-                        bool completed = Application.Current == null || Application.Current.Suspend();
-                        output.AppendLine(completed ? "Suspended." : "Suspended (a deferral was not completed).");
+                        output.AppendLine(Application.Current.Suspend() ? "Suspended." : "Suspended (a deferral was not completed).");
                         break;
-                    case "quit":
-                        quit = true;
-                        return "";
                     default:
                         output.AppendLine("Unknown command '" + verb + "'; type help.");
                         break;
                 }
-            }
-            finally
-            {
-                Leave(previous);
-            }
+            });
             RunUntilIdle();
             output.Append(Screen());
             return output.ToString();
@@ -281,26 +221,15 @@ namespace WindowsRuntimeHost
         // A tap on element: pointer events, a button's Click and Command, Tapped bubbling up until handled, an item's ItemClick.
         public static void Tap(UIElement element)
         {
-            SynchronizationContext previous = Enter();
-            try
+            OnUiThread(() =>
             {
-                foreach (var popup in OpenPopups.ToList())
-                    if (popup.IsLightDismissEnabled && !IsWithin(element, popup)) popup.IsOpen = false;
                 var chain = new List<UIElement>();
                 for (UIElement e = element; e != null; e = e.VisualParent) chain.Add(e);
-                int start = 0;
-                for (int i = 0; i < chain.Count; i++)
-                    if (!chain[i].IsHitTestVisible) start = i + 1;
-                chain = chain.Skip(start).ToList();
-                if (chain.Count == 0) return;
-                UIElement source = chain[0];
-                Point position = source.ToRoot(new Point(source.RenderSize.Width / 2, source.RenderSize.Height / 2));
-                Pointer(chain, UIElement.PointerKind.Entered, position);
-                Pointer(chain, UIElement.PointerKind.Pressed, position);
-                Pointer(chain, UIElement.PointerKind.Released, position);
+                Pointer(chain, UIElement.PointerKind.Pressed);
+                Pointer(chain, UIElement.PointerKind.Released);
                 var button = chain.OfType<ButtonBase>().FirstOrDefault();
                 if (button != null) button.PerformClick();
-                var tapped = new TappedRoutedEventArgs { OriginalSource = source };
+                var tapped = new TappedRoutedEventArgs();
                 foreach (var e in chain)
                 {
                     e.RaiseTapped(tapped);
@@ -313,30 +242,15 @@ namespace WindowsRuntimeHost
                     owner.TapItem(owner.ItemFromContainer(e));
                     break;
                 }
-                Pointer(chain, UIElement.PointerKind.Exited, position);
-            }
-            finally
-            {
-                Leave(previous);
-            }
+                Pointer(chain, UIElement.PointerKind.Exited);
+            });
             RunUntilIdle();
         }
 
-        private static void Pointer(List<UIElement> chain, UIElement.PointerKind kind, Point position)
+        private static void Pointer(List<UIElement> chain, UIElement.PointerKind kind)
         {
-            var args = new PointerRoutedEventArgs { OriginalSource = chain[0], Position = position };
-            foreach (var e in chain)
-            {
-                e.RaisePointer(kind, args);
-                if (args.Handled) return;
-            }
-        }
-
-        private static bool IsWithin(UIElement element, Popup popup)
-        {
-            for (UIElement e = element; e != null; e = e.VisualParent)
-                if (e == popup) return true;
-            return false;
+            var args = new PointerRoutedEventArgs();
+            foreach (var e in chain) e.RaisePointer(kind, args);
         }
 
         // Fresh state for the next test: an empty window, no popups, no queued work, no application.
@@ -363,7 +277,7 @@ namespace WindowsRuntimeHost
             foreach (var popup in OpenPopups)
             {
                 text.AppendLine("Popup" + (string.IsNullOrEmpty(popup.Name) ? "" : " #" + popup.Name));
-                if (popup.Child != null) Print(text, popup.Child, 1, null);
+                Print(text, popup.Child, 1, null);
             }
             return text.ToString();
         }
@@ -372,14 +286,13 @@ namespace WindowsRuntimeHost
         public static UIElement Find(string target)
         {
             string t = target.Trim();
-            if (t.Length >= 2 && t[0] == '"' && t[t.Length - 1] == '"') t = t.Substring(1, t.Length - 2);
             var roots = new List<UIElement>();
             for (int i = OpenPopups.Count - 1; i >= 0; i--)
-                if (OpenPopups[i].Child != null) roots.Add(OpenPopups[i].Child);
+                roots.Add(OpenPopups[i].Child);
             if (Window.Current.Content != null) roots.Add(Window.Current.Content);
             foreach (var root in roots)
             {
-                UIElement found = Search(root, e => e is FrameworkElement && ((FrameworkElement)e).Name == t, null)
+                UIElement found = Search(root, e => ((FrameworkElement)e).Name == t, null)
                     ?? Search(root, e => TextOf(e) != null && (TextOf(e) == t || Escape(TextOf(e)) == t), null)
                     ?? Search(root, e => TextOf(e) != null && string.Equals(TextOf(e).Trim(), t, StringComparison.OrdinalIgnoreCase), null)
                     ?? Search(root, e => ValueOf(e) == t, null);
@@ -390,15 +303,6 @@ namespace WindowsRuntimeHost
                 UIElement found = Search(root, e => e.GetType().Name == t, null);
                 if (found != null) return found;
             }
-            return null;
-        }
-
-        private static T Near<T>(UIElement element) where T : UIElement
-        {
-            var inside = Search(element, e => e is T, null) as T;
-            if (inside != null) return inside;
-            for (UIElement e = element; e != null; e = e.VisualParent)
-                if (e is T) return (T)e;
             return null;
         }
 
@@ -441,12 +345,7 @@ namespace WindowsRuntimeHost
 
         private static Rect? ClipOf(UIElement element, Rect? clip)
         {
-            if (!(element is ScrollViewer) || element.RenderSize.Width == 0 || element.RenderSize.Height == 0) return clip;
-            Rect r = Bounds(element);
-            if (clip == null) return r;
-            Rect c = clip.Value;
-            double x = Math.Max(r.X, c.X), y = Math.Max(r.Y, c.Y);
-            return new Rect(x, y, Math.Max(0, Math.Min(r.Right, c.Right) - x), Math.Max(0, Math.Min(r.Bottom, c.Bottom) - y));
+            return element is ScrollViewer && element.RenderSize.Width != 0 && element.RenderSize.Height != 0 ? Bounds(element) : clip;
         }
 
         private static Rect Bounds(UIElement element)
@@ -456,7 +355,7 @@ namespace WindowsRuntimeHost
 
         private static string Describe(UIElement element)
         {
-            string name = element is FrameworkElement ? ((FrameworkElement)element).Name : null;
+            string name = ((FrameworkElement)element).Name;
             string text = TextOf(element), value = ValueOf(element);
             if (string.IsNullOrEmpty(name) && text == null && value == null && !(element is Page)) return null;
             var label = new StringBuilder(element.GetType().Name);
@@ -471,7 +370,7 @@ namespace WindowsRuntimeHost
             var textBlock = element as TextBlock;
             if (textBlock != null) return string.IsNullOrEmpty(textBlock.Text) ? null : textBlock.Text;
             var textBox = element as TextBox;
-            if (textBox != null) return textBox.Text ?? "";
+            if (textBox != null) return textBox.Text;
             var control = element as ContentControl;
             if (control != null && control.TemplateRoot == null) return control.Slot.Text;
             var presenter = element as ContentPresenter;
@@ -485,7 +384,7 @@ namespace WindowsRuntimeHost
             if (flipView != null) return (flipView.SelectedIndex + 1) + "/" + flipView.Items.Count;
             var image = element as Image;
             var bitmap = image != null ? image.Source as BitmapImage : null;
-            if (bitmap != null && bitmap.UriSource != null) return bitmap.UriSource.OriginalString;
+            if (bitmap != null) return bitmap.UriSource.OriginalString;
             // A shape shows its fill colour, so shapes without a name or text (pie slices) can be told apart and tapped.
             var shape = element as Windows.UI.Xaml.Shapes.Shape;
             var fill = shape != null ? shape.Fill as Windows.UI.Xaml.Media.SolidColorBrush : null;

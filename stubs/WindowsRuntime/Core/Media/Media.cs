@@ -4,12 +4,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Windows.Foundation;
-using Windows.UI;
 using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Media
 {
-    public enum SweepDirection { Counterclockwise = 0, Clockwise = 1 }
+    public enum SweepDirection { Clockwise = 1 }
 
     public partial class Brush : DependencyObject
     {
@@ -33,13 +32,13 @@ namespace Windows.UI.Xaml.Media
     {
     }
 
-    public partial class GeneralTransform : DependencyObject
+    public abstract partial class GeneralTransform : DependencyObject
     {
         public Point TransformPoint(Point point) { return Apply(point); }
-        internal virtual Point Apply(Point point) { return point; }
+        internal abstract Point Apply(Point point);
     }
 
-    public partial class Transform : GeneralTransform
+    public abstract partial class Transform : GeneralTransform
     {
     }
 
@@ -52,50 +51,30 @@ namespace Windows.UI.Xaml.Media
         internal override Point Apply(Point p) { return new Point(p.X + X, p.Y + Y); }
     }
 
-    public sealed partial class ScaleTransform : Transform
-    {
-        public static readonly DependencyProperty ScaleXProperty = DependencyProperty.Register("ScaleX", typeof(double), typeof(ScaleTransform), new PropertyMetadata(1.0));
-        public static readonly DependencyProperty ScaleYProperty = DependencyProperty.Register("ScaleY", typeof(double), typeof(ScaleTransform), new PropertyMetadata(1.0));
-        public static readonly DependencyProperty CenterXProperty = DependencyProperty.Register("CenterX", typeof(double), typeof(ScaleTransform), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty CenterYProperty = DependencyProperty.Register("CenterY", typeof(double), typeof(ScaleTransform), new PropertyMetadata(0.0));
-        public double ScaleX { get { return (double)GetValue(ScaleXProperty); } set { SetValue(ScaleXProperty, value); } }
-        public double ScaleY { get { return (double)GetValue(ScaleYProperty); } set { SetValue(ScaleYProperty, value); } }
-        public double CenterX { get { return (double)GetValue(CenterXProperty); } set { SetValue(CenterXProperty, value); } }
-        public double CenterY { get { return (double)GetValue(CenterYProperty); } set { SetValue(CenterYProperty, value); } }
-        internal override Point Apply(Point p) { return new Point(CenterX + (p.X - CenterX) * ScaleX, CenterY + (p.Y - CenterY) * ScaleY); }
-    }
-
     public sealed partial class CompositeTransform : Transform
     {
-        public static readonly DependencyProperty CenterXProperty = DependencyProperty.Register("CenterX", typeof(double), typeof(CompositeTransform), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty CenterYProperty = DependencyProperty.Register("CenterY", typeof(double), typeof(CompositeTransform), new PropertyMetadata(0.0));
         public static readonly DependencyProperty ScaleXProperty = DependencyProperty.Register("ScaleX", typeof(double), typeof(CompositeTransform), new PropertyMetadata(1.0));
         public static readonly DependencyProperty ScaleYProperty = DependencyProperty.Register("ScaleY", typeof(double), typeof(CompositeTransform), new PropertyMetadata(1.0));
-        public static readonly DependencyProperty TranslateXProperty = DependencyProperty.Register("TranslateX", typeof(double), typeof(CompositeTransform), new PropertyMetadata(0.0));
         public static readonly DependencyProperty TranslateYProperty = DependencyProperty.Register("TranslateY", typeof(double), typeof(CompositeTransform), new PropertyMetadata(0.0));
-        public double CenterX { get { return (double)GetValue(CenterXProperty); } set { SetValue(CenterXProperty, value); } }
-        public double CenterY { get { return (double)GetValue(CenterYProperty); } set { SetValue(CenterYProperty, value); } }
         public double ScaleX { get { return (double)GetValue(ScaleXProperty); } set { SetValue(ScaleXProperty, value); } }
         public double ScaleY { get { return (double)GetValue(ScaleYProperty); } set { SetValue(ScaleYProperty, value); } }
-        public double TranslateX { get { return (double)GetValue(TranslateXProperty); } set { SetValue(TranslateXProperty, value); } }
         public double TranslateY { get { return (double)GetValue(TranslateYProperty); } set { SetValue(TranslateYProperty, value); } }
 
-        // Scale about the centre, then translation.
+        // Scale, then translation.
         internal override Point Apply(Point p)
         {
-            return new Point(CenterX + (p.X - CenterX) * ScaleX + TranslateX, CenterY + (p.Y - CenterY) * ScaleY + TranslateY);
+            return new Point(p.X * ScaleX, p.Y * ScaleY + TranslateY);
         }
     }
 
-    public partial class Geometry : DependencyObject
+    public abstract partial class Geometry : DependencyObject
     {
         public Rect Bounds { get { return Box(Points()); } }
-        internal virtual IEnumerable<Point> Points() { return Enumerable.Empty<Point>(); }
+        internal abstract IEnumerable<Point> Points();
 
         internal static Rect Box(IEnumerable<Point> points)
         {
             var list = points.ToList();
-            if (list.Count == 0) return new Rect(0, 0, 0, 0);
             double x = list.Min(p => p.X), y = list.Min(p => p.Y);
             return new Rect(x, y, list.Max(p => p.X) - x, list.Max(p => p.Y) - y);
         }
@@ -144,9 +123,9 @@ namespace Windows.UI.Xaml.Media
     {
     }
 
-    public partial class PathSegment : DependencyObject
+    public abstract partial class PathSegment : DependencyObject
     {
-        internal virtual IEnumerable<Point> Points() { return Enumerable.Empty<Point>(); }
+        internal abstract IEnumerable<Point> Points();
     }
 
     public sealed partial class LineSegment : PathSegment
@@ -168,15 +147,10 @@ namespace Windows.UI.Xaml.Media
 
 namespace Windows.UI.Xaml.Media.Imaging
 {
-    public partial class BitmapSource : ImageSource
+    public sealed partial class BitmapImage : ImageSource
     {
-    }
-
-    public sealed partial class BitmapImage : BitmapSource
-    {
-        public static readonly DependencyProperty UriSourceProperty = DependencyProperty.Register("UriSource", typeof(Uri), typeof(BitmapImage), new PropertyMetadata(null));
         public BitmapImage(Uri uriSource) { UriSource = uriSource; }
-        public Uri UriSource { get { return (Uri)GetValue(UriSourceProperty); } set { SetValue(UriSourceProperty, value); } }
+        public Uri UriSource { get; set; }
     }
 }
 
@@ -191,36 +165,6 @@ namespace Windows.UI.Xaml.Shapes
         public Brush Fill { get { return (Brush)GetValue(FillProperty); } set { SetValue(FillProperty, value); } }
         public Brush Stroke { get { return (Brush)GetValue(StrokeProperty); } set { SetValue(StrokeProperty, value); } }
         public double StrokeThickness { get { return (double)GetValue(StrokeThicknessProperty); } set { SetValue(StrokeThicknessProperty, value); } }
-
-        protected override Size MeasureOverride(Size availableSize)
-        {
-            return new Size(0, 0);
-        }
-    }
-
-    public sealed partial class Rectangle : Shape
-    {
-    }
-
-    public sealed partial class Ellipse : Shape
-    {
-    }
-
-    public sealed partial class Line : Shape
-    {
-        public static readonly DependencyProperty X1Property = DependencyProperty.Register("X1", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty Y1Property = DependencyProperty.Register("Y1", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty X2Property = DependencyProperty.Register("X2", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty Y2Property = DependencyProperty.Register("Y2", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public double X1 { get { return (double)GetValue(X1Property); } set { SetValue(X1Property, value); } }
-        public double Y1 { get { return (double)GetValue(Y1Property); } set { SetValue(Y1Property, value); } }
-        public double X2 { get { return (double)GetValue(X2Property); } set { SetValue(X2Property, value); } }
-        public double Y2 { get { return (double)GetValue(Y2Property); } set { SetValue(Y2Property, value); } }
-
-        protected override Size MeasureOverride(Size availableSize)
-        {
-            return new Size(Math.Max(X1, X2) + StrokeThickness, Math.Max(Y1, Y2) + StrokeThickness);
-        }
     }
 
     // Its size is the extent of its geometry.
@@ -231,7 +175,6 @@ namespace Windows.UI.Xaml.Shapes
 
         protected override Size MeasureOverride(Size availableSize)
         {
-            if (Data == null) return new Size(0, 0);
             Rect bounds = Data.Bounds;
             return new Size(Math.Max(0, Finite(bounds.Right + StrokeThickness / 2)), Math.Max(0, Finite(bounds.Bottom + StrokeThickness / 2)));
         }

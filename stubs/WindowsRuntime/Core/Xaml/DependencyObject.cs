@@ -12,14 +12,12 @@ namespace Windows.UI.Xaml
 
     public sealed partial class DependencyPropertyChangedEventArgs
     {
-        internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+        internal DependencyPropertyChangedEventArgs(object oldValue, object newValue)
         {
-            Property = property;
             OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public DependencyProperty Property { get; private set; }
         public object OldValue { get; private set; }
         public object NewValue { get; private set; }
     }
@@ -42,33 +40,16 @@ namespace Windows.UI.Xaml
     public sealed partial class DependencyProperty
     {
         private static readonly Dictionary<Type, Dictionary<string, DependencyProperty>> registry = new Dictionary<Type, Dictionary<string, DependencyProperty>>();
-        private PropertyMetadata metadata;
 
-        private sealed class Unset
-        {
-            public override string ToString() { return "{DependencyProperty.UnsetValue}"; }
-        }
-
-        public static object UnsetValue { get; } = new Unset();
+        public static object UnsetValue { get; } = new object();
 
         internal string Name { get; private set; }
         internal Type PropertyType { get; private set; }
-        internal Type OwnerType { get; private set; }
-        internal bool IsAttached { get; private set; }
+        internal PropertyMetadata Metadata { get; private set; }
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
-            return Add(name, propertyType, ownerType, typeMetadata, false);
-        }
-
-        public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata)
-        {
-            return Add(name, propertyType, ownerType, defaultMetadata, true);
-        }
-
-        private static DependencyProperty Add(string name, Type propertyType, Type ownerType, PropertyMetadata metadata, bool attached)
-        {
-            var dp = new DependencyProperty { Name = name, PropertyType = propertyType, OwnerType = ownerType, metadata = metadata, IsAttached = attached };
+            var dp = new DependencyProperty { Name = name, PropertyType = propertyType, Metadata = typeMetadata };
             lock (registry)
             {
                 Dictionary<string, DependencyProperty> byName;
@@ -78,23 +59,9 @@ namespace Windows.UI.Xaml
             return dp;
         }
 
-        public PropertyMetadata GetMetadata(Type forType)
+        public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata)
         {
-            return metadata;
-        }
-
-        internal object DefaultValue
-        {
-            get
-            {
-                if (metadata != null) return metadata.DefaultValue;
-                return PropertyType.IsValueType ? Activator.CreateInstance(PropertyType) : null;
-            }
-        }
-
-        internal PropertyChangedCallback Callback
-        {
-            get { return metadata != null ? metadata.Callback : null; }
+            return Register(name, propertyType, ownerType, defaultMetadata);
         }
 
         // The property called name on type or a base type (attached properties of their owner included).
@@ -108,20 +75,6 @@ namespace Windows.UI.Xaml
                     Dictionary<string, DependencyProperty> byName;
                     DependencyProperty dp;
                     if (registry.TryGetValue(t, out byName) && byName.TryGetValue(name, out dp)) return dp;
-                }
-            }
-            return null;
-        }
-
-        // For property paths such as "(Canvas.Left)": the property registered by an owner type of that simple name.
-        internal static DependencyProperty FindByOwnerName(string ownerName, string name)
-        {
-            lock (registry)
-            {
-                foreach (var entry in registry)
-                {
-                    DependencyProperty dp;
-                    if (entry.Key.Name == ownerName && entry.Value.TryGetValue(name, out dp)) return dp;
                 }
             }
             return null;
@@ -149,18 +102,12 @@ namespace Windows.UI.Xaml
 
         internal virtual object GetNonLocalValue(DependencyProperty dp)
         {
-            return dp.DefaultValue;
+            return dp.Metadata.DefaultValue;
         }
 
         internal bool HasLocalValue(DependencyProperty dp)
         {
             return values.ContainsKey(dp);
-        }
-
-        public object ReadLocalValue(DependencyProperty dp)
-        {
-            object value;
-            return values.TryGetValue(dp, out value) ? value : DependencyProperty.UnsetValue;
         }
 
         public void SetValue(DependencyProperty dp, object value)
@@ -186,8 +133,8 @@ namespace Windows.UI.Xaml
         private void Changed(DependencyProperty dp, object oldValue, object newValue)
         {
             if (Equals(oldValue, newValue)) return;
-            var callback = dp.Callback;
-            if (callback != null) callback(this, new DependencyPropertyChangedEventArgs(dp, oldValue, newValue));
+            var callback = dp.Metadata.Callback;
+            if (callback != null) callback(this, new DependencyPropertyChangedEventArgs(oldValue, newValue));
             RaiseValueChanged(dp);
         }
 
@@ -198,19 +145,12 @@ namespace Windows.UI.Xaml
             if (handler != null) handler(this, dp);
         }
 
-        // Numbers given for another numeric type (SetValue(Canvas.LeftProperty, 0)) and values for text properties are converted.
+        // Numbers given for another numeric type (SetValue(Canvas.LeftProperty, 0)) are converted.
         private static object Coerce(DependencyProperty dp, object value)
         {
-            if (value == null) return null;
             Type type = Nullable.GetUnderlyingType(dp.PropertyType) ?? dp.PropertyType;
-            if (type.IsInstanceOfType(value)) return value;
-            if (type == typeof(string)) return Convert.ToString(value, CultureInfo.CurrentCulture);
-            if (value is IConvertible && !(value is string))
-            {
-                if (type.IsEnum) return Enum.ToObject(type, value);
-                if (type.IsPrimitive || type == typeof(decimal)) return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
-            }
-            return value;
+            if (value == null || type.IsInstanceOfType(value)) return value;
+            return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
     }
 }

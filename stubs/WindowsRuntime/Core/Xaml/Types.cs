@@ -3,17 +3,15 @@ using System;
 using Windows.ApplicationModel;
 using Windows.Foundation;
 using Windows.UI.Core;
-using Windows.UI.Input;
-using Windows.UI.Xaml.Input;
 
 namespace Windows.UI.Xaml
 {
     public enum Visibility { Visible = 0, Collapsed = 1 }
     public enum HorizontalAlignment { Left = 0, Center = 1, Right = 2, Stretch = 3 }
-    public enum VerticalAlignment { Top = 0, Center = 1, Bottom = 2, Stretch = 3 }
+    public enum VerticalAlignment { Top = 0, Center = 1, Stretch = 3 }
     public enum TextWrapping { NoWrap = 1, Wrap = 2 }
-    public enum TextTrimming { None = 0, WordEllipsis = 2 }
-    public enum LineStackingStrategy { MaxHeight = 0, BlockLineHeight = 1, BaselineToBaseline = 2 }
+    public enum TextTrimming { None = 0 }
+    public enum LineStackingStrategy { MaxHeight = 0, BlockLineHeight = 1 }
     public enum GridUnitType { Auto = 0, Pixel = 1, Star = 2 }
 
     public partial struct Thickness
@@ -24,21 +22,6 @@ namespace Windows.UI.Xaml
         public double Top { get; set; }
         public double Right { get; set; }
         public double Bottom { get; set; }
-        public static bool operator ==(Thickness a, Thickness b) { return a.Left == b.Left && a.Top == b.Top && a.Right == b.Right && a.Bottom == b.Bottom; }
-        public static bool operator !=(Thickness a, Thickness b) { return !(a == b); }
-        public override bool Equals(object o) { return o is Thickness && (Thickness)o == this; }
-        public override int GetHashCode() { return Left.GetHashCode() ^ Top.GetHashCode() ^ Right.GetHashCode() ^ Bottom.GetHashCode(); }
-        public override string ToString() { return Left + "," + Top + "," + Right + "," + Bottom; }
-    }
-
-    public partial struct CornerRadius
-    {
-        public CornerRadius(double uniformRadius) : this(uniformRadius, uniformRadius, uniformRadius, uniformRadius) { }
-        public CornerRadius(double topLeft, double topRight, double bottomRight, double bottomLeft) { TopLeft = topLeft; TopRight = topRight; BottomRight = bottomRight; BottomLeft = bottomLeft; }
-        public double TopLeft { get; set; }
-        public double TopRight { get; set; }
-        public double BottomRight { get; set; }
-        public double BottomLeft { get; set; }
     }
 
     public partial struct GridLength
@@ -55,10 +38,8 @@ namespace Windows.UI.Xaml
 
     public partial struct Duration
     {
-        public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; HasTimeSpan = true; }
+        public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; }
         public TimeSpan TimeSpan { get; private set; }
-        public bool HasTimeSpan { get; private set; }
-        public static Duration Automatic { get { return new Duration(); } }
         public static implicit operator Duration(TimeSpan timeSpan) { return new Duration(timeSpan); }
     }
 
@@ -80,15 +61,11 @@ namespace Windows.UI.Xaml
 
     public partial class RoutedEventArgs
     {
-        internal bool handled;
-        public RoutedEventArgs() { }
-        public object OriginalSource { get; internal set; }
     }
 
     public sealed partial class SizeChangedEventArgs : RoutedEventArgs
     {
-        internal SizeChangedEventArgs(Size previousSize, Size newSize) { PreviousSize = previousSize; NewSize = newSize; }
-        public Size PreviousSize { get; private set; }
+        internal SizeChangedEventArgs(Size newSize) { NewSize = newSize; }
         public Size NewSize { get; private set; }
     }
 }
@@ -100,20 +77,10 @@ namespace Windows.UI.Xaml.Input
 
     public sealed partial class TappedRoutedEventArgs : RoutedEventArgs
     {
-        public TappedRoutedEventArgs() { }
-        public bool Handled { get { return handled; } set { handled = value; } }
+        public bool Handled { get; set; }
     }
 
     public sealed partial class PointerRoutedEventArgs : RoutedEventArgs
     {
-        internal Point Position;
-        internal PointerRoutedEventArgs() { }
-        public bool Handled { get { return handled; } set { handled = value; } }
-
-        public PointerPoint GetCurrentPoint(UIElement relativeTo)
-        {
-            Point origin = relativeTo != null ? relativeTo.ToRoot(new Point(0, 0)) : new Point(0, 0);
-            return new PointerPoint(new Point(Position.X - origin.X, Position.Y - origin.Y));
-        }
     }
 }

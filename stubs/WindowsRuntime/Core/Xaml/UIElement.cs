@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using Windows.Foundation;
-using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Animation;
@@ -10,13 +9,12 @@ using WindowsRuntimeHost;
 
 namespace Windows.UI.Xaml
 {
-    public partial class UIElement : DependencyObject
+    public abstract partial class UIElement : DependencyObject
     {
         internal static readonly UIElement[] NoChildren = new UIElement[0];
 
         public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible));
-        public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register("IsHitTestVisible", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
         public static readonly DependencyProperty RenderTransformProperty = DependencyProperty.Register("RenderTransform", typeof(Transform), typeof(UIElement), new PropertyMetadata(null));
         public static readonly DependencyProperty RenderTransformOriginProperty = DependencyProperty.Register("RenderTransformOrigin", typeof(Point), typeof(UIElement), new PropertyMetadata(new Point(0, 0)));
         public static readonly DependencyProperty TransitionsProperty = DependencyProperty.Register("Transitions", typeof(TransitionCollection), typeof(UIElement), new PropertyMetadata(null));
@@ -26,7 +24,6 @@ namespace Windows.UI.Xaml
 
         public double Opacity { get { return (double)GetValue(OpacityProperty); } set { SetValue(OpacityProperty, value); } }
         public Visibility Visibility { get { return (Visibility)GetValue(VisibilityProperty); } set { SetValue(VisibilityProperty, value); } }
-        public bool IsHitTestVisible { get { return (bool)GetValue(IsHitTestVisibleProperty); } set { SetValue(IsHitTestVisibleProperty, value); } }
         public Transform RenderTransform { get { return (Transform)GetValue(RenderTransformProperty); } set { SetValue(RenderTransformProperty, value); } }
         public Point RenderTransformOrigin { get { return (Point)GetValue(RenderTransformOriginProperty); } set { SetValue(RenderTransformOriginProperty, value); } }
         public TransitionCollection Transitions { get { return (TransitionCollection)GetValue(TransitionsProperty); } set { SetValue(TransitionsProperty, value); } }
@@ -34,20 +31,22 @@ namespace Windows.UI.Xaml
         public event TappedEventHandler Tapped;
         public event PointerEventHandler PointerPressed;
         public event PointerEventHandler PointerReleased;
-        public event PointerEventHandler PointerEntered;
         public event PointerEventHandler PointerExited;
 
         // The element that hosts this one on screen (panel, border, content presenter, popup, templated control...).
         internal UIElement VisualParent
         {
             get { return visualParent; }
-            set
-            {
-                if (visualParent == value) return;
-                object old = InheritedDataContext();
-                visualParent = value;
-                ParentChanged(old);
-            }
+            set { SetParent(ref visualParent, value); }
+        }
+
+        // Sets a parent field; the inherited DataContext may change with it.
+        internal void SetParent<T>(ref T field, T value) where T : class
+        {
+            if (field == value) return;
+            object old = InheritedDataContext();
+            field = value;
+            ParentChanged(old);
         }
 
         // The elements this one shows, in order (the source of truth for the tree walks of the host).
@@ -62,15 +61,9 @@ namespace Windows.UI.Xaml
             return true;
         }
 
-        internal virtual object InheritedDataContext()
-        {
-            return null;
-        }
+        internal abstract object InheritedDataContext();
 
-        internal virtual void ParentChanged(object oldInheritedDataContext)
-        {
-            LayoutManager.Invalidate();
-        }
+        internal abstract void ParentChanged(object oldInheritedDataContext);
 
         // Layout (see LayoutManager): sizes in device-independent pixels, offsets relative to the visual parent.
         public Size DesiredSize { get; private set; }
@@ -92,23 +85,15 @@ namespace Windows.UI.Xaml
             ArrangeCore(finalRect);
         }
 
-        internal virtual Size MeasureCore(Size availableSize)
-        {
-            return new Size(0, 0);
-        }
+        internal abstract Size MeasureCore(Size availableSize);
 
-        internal virtual void ArrangeCore(Rect finalRect)
-        {
-            VisualOffset = new Point(finalRect.X, finalRect.Y);
-            RenderSize = new Size(finalRect.Width, finalRect.Height);
-        }
+        internal abstract void ArrangeCore(Rect finalRect);
 
         public void InvalidateMeasure() { LayoutManager.Invalidate(); }
 
         public GeneralTransform TransformToVisual(UIElement visual)
         {
-            Point a = ToRoot(new Point(0, 0));
-            Point b = visual != null ? visual.ToRoot(new Point(0, 0)) : new Point(0, 0);
+            Point a = ToRoot(new Point(0, 0)), b = visual.ToRoot(new Point(0, 0));
             return new TranslateTransform { X = a.X - b.X, Y = a.Y - b.Y };
         }
 
@@ -132,22 +117,14 @@ namespace Windows.UI.Xaml
             return new Point(p.X + VisualOffset.X, p.Y + VisualOffset.Y);
         }
 
-        internal enum PointerKind { Entered, Pressed, Released, Exited }
+        internal enum PointerKind { Pressed, Released, Exited }
 
-        internal virtual void OnPointerCore(PointerKind kind, PointerRoutedEventArgs e) { }
         internal virtual void OnTappedCore(TappedRoutedEventArgs e) { }
 
         internal void RaisePointer(PointerKind kind, PointerRoutedEventArgs e)
         {
-            OnPointerCore(kind, e);
-            PointerEventHandler handler = kind == PointerKind.Entered ? PointerEntered : kind == PointerKind.Pressed ? PointerPressed
-                : kind == PointerKind.Released ? PointerReleased : PointerExited;
-            if (handler == null) return;
-            foreach (PointerEventHandler h in handler.GetInvocationList())
-            {
-                if (e.Handled) return;
-                h(this, e);
-            }
+            PointerEventHandler handler = kind == PointerKind.Pressed ? PointerPressed : kind == PointerKind.Released ? PointerReleased : PointerExited;
+            if (handler != null) handler(this, e);
         }
 
         internal void RaiseTapped(TappedRoutedEventArgs e)
@@ -166,11 +143,9 @@ namespace Windows.UI.Xaml
     {
         public static readonly DependencyProperty DataContextProperty = DependencyProperty.Register("DataContext", typeof(object), typeof(FrameworkElement), new PropertyMetadata(null, OnDataContextChanged));
         public static readonly DependencyProperty NameProperty = DependencyProperty.Register("Name", typeof(string), typeof(FrameworkElement), new PropertyMetadata(""));
-        public static readonly DependencyProperty StyleProperty = DependencyProperty.Register("Style", typeof(Style), typeof(FrameworkElement), new PropertyMetadata(null, OnStyleChanged));
         public static readonly DependencyProperty WidthProperty = DependencyProperty.Register("Width", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
         public static readonly DependencyProperty HeightProperty = DependencyProperty.Register("Height", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
         public static readonly DependencyProperty MinWidthProperty = DependencyProperty.Register("MinWidth", typeof(double), typeof(FrameworkElement), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty MinHeightProperty = DependencyProperty.Register("MinHeight", typeof(double), typeof(FrameworkElement), new PropertyMetadata(0.0));
         public static readonly DependencyProperty MarginProperty = DependencyProperty.Register("Margin", typeof(Thickness), typeof(FrameworkElement), new PropertyMetadata(new Thickness(0)));
         public static readonly DependencyProperty HorizontalAlignmentProperty = DependencyProperty.Register("HorizontalAlignment", typeof(HorizontalAlignment), typeof(FrameworkElement), new PropertyMetadata(HorizontalAlignment.Stretch));
         public static readonly DependencyProperty VerticalAlignmentProperty = DependencyProperty.Register("VerticalAlignment", typeof(VerticalAlignment), typeof(FrameworkElement), new PropertyMetadata(VerticalAlignment.Stretch));
@@ -182,11 +157,9 @@ namespace Windows.UI.Xaml
 
         public object DataContext { get { return GetValue(DataContextProperty); } set { SetValue(DataContextProperty, value); } }
         public string Name { get { return (string)GetValue(NameProperty); } set { SetValue(NameProperty, value); } }
-        public Style Style { get { return (Style)GetValue(StyleProperty); } set { SetValue(StyleProperty, value); } }
         public double Width { get { return (double)GetValue(WidthProperty); } set { SetValue(WidthProperty, value); } }
         public double Height { get { return (double)GetValue(HeightProperty); } set { SetValue(HeightProperty, value); } }
         public double MinWidth { get { return (double)GetValue(MinWidthProperty); } set { SetValue(MinWidthProperty, value); } }
-        public double MinHeight { get { return (double)GetValue(MinHeightProperty); } set { SetValue(MinHeightProperty, value); } }
         public Thickness Margin { get { return (Thickness)GetValue(MarginProperty); } set { SetValue(MarginProperty, value); } }
         public HorizontalAlignment HorizontalAlignment { get { return (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); } set { SetValue(HorizontalAlignmentProperty, value); } }
         public VerticalAlignment VerticalAlignment { get { return (VerticalAlignment)GetValue(VerticalAlignmentProperty); } set { SetValue(VerticalAlignmentProperty, value); } }
@@ -196,7 +169,6 @@ namespace Windows.UI.Xaml
         public ResourceDictionary Resources
         {
             get { return resources ?? (resources = new ResourceDictionary()); }
-            set { resources = value; }
         }
 
         // The logical parent (the control whose Content, Child or template this is; the panel; the frame of a page), else the visual one.
@@ -208,35 +180,46 @@ namespace Windows.UI.Xaml
         internal DependencyObject LogicalParent
         {
             get { return logicalParent; }
-            set
-            {
-                if (logicalParent == value) return;
-                object old = InheritedDataContext();
-                logicalParent = value;
-                ParentChanged(old);
-            }
+            set { SetParent(ref logicalParent, value); }
         }
 
         internal DependencyObject TemplatedParent { get; set; }
         internal Dictionary<string, object> NameScope { get; set; }
 
         public event RoutedEventHandler Loaded;
-        public event RoutedEventHandler Unloaded;
         public event SizeChangedEventHandler SizeChanged;
 
         internal void RaiseLoaded()
         {
-            if (Loaded != null) Loaded(this, new RoutedEventArgs { OriginalSource = this });
+            if (Loaded != null) Loaded(this, new RoutedEventArgs());
         }
 
-        internal void RaiseUnloaded()
+        internal void RaiseSizeChanged()
         {
-            if (Unloaded != null) Unloaded(this, new RoutedEventArgs { OriginalSource = this });
+            if (SizeChanged != null) SizeChanged(this, new SizeChangedEventArgs(RenderSize));
         }
 
-        internal void RaiseSizeChanged(Size previous)
+        // Makes newChild a child of owner in place of oldChild: its logical parent, and its visual parent too when visual.
+        internal static void Reparent(UIElement owner, object oldChild, object newChild, bool visual)
         {
-            if (SizeChanged != null) SizeChanged(this, new SizeChangedEventArgs(previous, RenderSize) { OriginalSource = this });
+            var old = oldChild as FrameworkElement;
+            if (old != null)
+            {
+                if (visual && old.VisualParent == owner) old.VisualParent = null;
+                if (old.LogicalParent == owner) old.LogicalParent = null;
+            }
+            var child = newChild as FrameworkElement;
+            if (child != null)
+            {
+                if (visual) child.VisualParent = owner;
+                child.LogicalParent = owner;
+            }
+        }
+
+        // Makes a single-child property's new value a child of d (Border.Child, Popup.Child, the views of a SemanticZoom).
+        internal static void OnChildChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Reparent((UIElement)d, e.OldValue, e.NewValue, true);
         }
 
         // DataContext is inherited from the parent when not set locally.
@@ -257,7 +240,7 @@ namespace Windows.UI.Xaml
 
         internal override void ParentChanged(object oldInheritedDataContext)
         {
-            base.ParentChanged(oldInheritedDataContext);
+            LayoutManager.Invalidate();
             if (!HasLocalValue(DataContextProperty) && !Equals(oldInheritedDataContext, DataContext)) InheritedDataContextChanged();
         }
 
@@ -287,13 +270,7 @@ namespace Windows.UI.Xaml
             return VisualChildren();
         }
 
-        private static void OnStyleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            var style = e.NewValue as Style;
-            if (style != null) style.Apply((FrameworkElement)d);
-        }
-
-        // The nearest name scope up the tree that knows the name, else a search of the subtree.
+        // The nearest name scope up the tree that knows the name.
         public object FindName(string name)
         {
             for (DependencyObject d = this; d != null; d = d is FrameworkElement ? ((FrameworkElement)d).Parent : null)
@@ -301,18 +278,6 @@ namespace Windows.UI.Xaml
                 var fe = d as FrameworkElement;
                 object found;
                 if (fe != null && fe.NameScope != null && fe.NameScope.TryGetValue(name, out found)) return found;
-            }
-            return FindInTree(this, name);
-        }
-
-        internal static FrameworkElement FindInTree(UIElement element, string name)
-        {
-            var fe = element as FrameworkElement;
-            if (fe != null && fe.Name == name) return fe;
-            foreach (var child in element.InheritingChildrenOf())
-            {
-                var found = FindInTree(child, name);
-                if (found != null) return found;
             }
             return null;
         }
@@ -322,10 +287,10 @@ namespace Windows.UI.Xaml
             Thickness m = Margin;
             double width = Width, height = Height;
             double aw = double.IsNaN(width) ? Math.Max(availableSize.Width - m.Left - m.Right, MinWidth) : width;
-            double ah = double.IsNaN(height) ? Math.Max(availableSize.Height - m.Top - m.Bottom, MinHeight) : height;
+            double ah = double.IsNaN(height) ? availableSize.Height - m.Top - m.Bottom : height;
             Size content = MeasureOverride(new Size(Math.Max(0, aw), Math.Max(0, ah)));
             double w = double.IsNaN(width) ? Math.Max(content.Width, MinWidth) : width;
-            double h = double.IsNaN(height) ? Math.Max(content.Height, MinHeight) : height;
+            double h = double.IsNaN(height) ? content.Height : height;
             return new Size(Finite(w) + m.Left + m.Right, Finite(h) + m.Top + m.Bottom);
         }
 
@@ -335,14 +300,13 @@ namespace Windows.UI.Xaml
             double sw = Math.Max(0, finalRect.Width - m.Left - m.Right), sh = Math.Max(0, finalRect.Height - m.Top - m.Bottom);
             double dw = Math.Max(0, DesiredSize.Width - m.Left - m.Right), dh = Math.Max(0, DesiredSize.Height - m.Top - m.Bottom);
             double w = !double.IsNaN(Width) ? Width : HorizontalAlignment == HorizontalAlignment.Stretch ? Math.Max(sw, MinWidth) : Math.Min(dw, sw);
-            double h = !double.IsNaN(Height) ? Height : VerticalAlignment == VerticalAlignment.Stretch ? Math.Max(sh, MinHeight) : Math.Min(dh, sh);
+            double h = !double.IsNaN(Height) ? Height : VerticalAlignment == VerticalAlignment.Stretch ? sh : Math.Min(dh, sh);
             double x = finalRect.X + m.Left, y = finalRect.Y + m.Top;
             HorizontalAlignment ha = HorizontalAlignment;
             VerticalAlignment va = VerticalAlignment;
             if (ha == HorizontalAlignment.Center || (ha == HorizontalAlignment.Stretch && w < sw)) x += (sw - w) / 2;
             else if (ha == HorizontalAlignment.Right) x += sw - w;
             if (va == VerticalAlignment.Center || (va == VerticalAlignment.Stretch && h < sh)) y += (sh - h) / 2;
-            else if (va == VerticalAlignment.Bottom) y += sh - h;
             VisualOffset = new Point(x, y);
             RenderSize = new Size(w, h);
             ArrangeOverride(RenderSize);
@@ -366,6 +330,23 @@ namespace Windows.UI.Xaml
             return finalSize;
         }
 
+        // A single child inside a frame of chrome (border and padding): its size plus the chrome, and its place inside it.
+        internal static Size MeasureChild(UIElement child, Size availableSize, Thickness c)
+        {
+            Size size = new Size(0, 0);
+            if (child != null)
+            {
+                child.Measure(new Size(Math.Max(0, availableSize.Width - c.Left - c.Right), Math.Max(0, availableSize.Height - c.Top - c.Bottom)));
+                size = child.DesiredSize;
+            }
+            return new Size(size.Width + c.Left + c.Right, size.Height + c.Top + c.Bottom);
+        }
+
+        internal static void ArrangeChild(UIElement child, Size finalSize, Thickness c)
+        {
+            if (child != null) child.Arrange(new Rect(c.Left, c.Top, Math.Max(0, finalSize.Width - c.Left - c.Right), Math.Max(0, finalSize.Height - c.Top - c.Bottom)));
+        }
+
         internal IEnumerable<UIElement> ShownChildren()
         {
             foreach (var child in VisualChildren())
@@ -375,15 +356,6 @@ namespace Windows.UI.Xaml
         internal static double Finite(double value)
         {
             return double.IsNaN(value) || double.IsInfinity(value) ? 0 : value;
-        }
-    }
-
-    public partial class UIElement
-    {
-        internal IEnumerable<UIElement> InheritingChildrenOf()
-        {
-            var fe = this as FrameworkElement;
-            return fe != null ? fe.InheritingChildren() : VisualChildren();
         }
     }
 }

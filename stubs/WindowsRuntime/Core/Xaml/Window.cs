@@ -20,8 +20,6 @@ namespace Windows.UI.Xaml
 
         public Rect Bounds { get { return new Rect(0, 0, 1366, 768); } }
 
-        public CoreDispatcher Dispatcher { get { return CoreDispatcher.Current; } }
-
         public UIElement Content
         {
             get { return content; }
@@ -37,7 +35,7 @@ namespace Windows.UI.Xaml
         public void Activate()
         {
             if (IsActive) return;
-            Shell.Enqueue(CoreDispatcherPriority.Normal, () => RaiseActivated(CoreWindowActivationState.CodeActivated));
+            Shell.Enqueue(() => RaiseActivated(CoreWindowActivationState.CodeActivated));
         }
 
         internal void RaiseActivated(CoreWindowActivationState state)
@@ -61,7 +59,6 @@ namespace Windows.UI.Xaml
         public ResourceDictionary Resources
         {
             get { return resources ?? (resources = new ResourceDictionary()); }
-            set { resources = value; }
         }
 
         public event SuspendingEventHandler Suspending;
