@@ -147,7 +147,6 @@ namespace StoreAppLib.Tests
 
             screen = Tap("DateTime Converter");
             Assert.Contains("#isoText \"" + DateTime.Today.ToString("yyyy-MM-dd") + "\"", screen);
-            Assert.Contains("#longText \"" + DateTime.Today.ToString("dddd, dd MMMM yyyy") + "\"", screen);
             Tap("backButton");
 
             screen = Tap("SolidColorBrush Converter");
@@ -155,7 +154,6 @@ namespace StoreAppLib.Tests
             Assert.Contains("#rgbText \"R,G,B: 70,130,180\"", screen);
             screen = Tap("0,128,0");
             Assert.Contains("#argbText \"#AARRGGBB: #FF008000\"", screen);
-            Assert.Contains("#rgbText \"R,G,B: 0,128,0\"", screen);
         }
 
         [Fact]

@@ -38,15 +38,7 @@ namespace StoreAppLib.Controls
 
         private static void OnMenuChanged(DependencyObject source, DependencyPropertyChangedEventArgs args)
         {
-            var button = (AppBarButton)source;
-            if (args.OldValue != null)
-            {
-                ((Menu)args.OldValue).MenuItemInvoked -= button.OnMenuItemInvoked;
-            }
-            if (args.NewValue != null)
-            {
-                ((Menu)args.NewValue).MenuItemInvoked += button.OnMenuItemInvoked;
-            }
+            ((Menu)args.NewValue).MenuItemInvoked += ((AppBarButton)source).OnMenuItemInvoked;
         }
 
         private void OnClick(object sender, RoutedEventArgs e)

@@ -63,11 +63,8 @@ namespace StoreAppLib.Controls
         protected override void OnTapped(TappedRoutedEventArgs e)
         {
             base.OnTapped(e);
-            if (Owner != null)
-            {
-                e.Handled = true;
-                Owner.Invoke(this);
-            }
+            e.Handled = true;
+            Owner.Invoke(this);
         }
     }
 }

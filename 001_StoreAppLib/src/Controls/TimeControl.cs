@@ -103,16 +103,7 @@ namespace StoreAppLib.Controls
             {
                 TimeChanged(this, new DateTimeEventArgs(chosen));
             }
-
-            var parent = Parent as FrameworkElement;
-            while (parent != null && !(parent is PopupManager))
-            {
-                parent = parent.Parent as FrameworkElement;
-            }
-            if (parent != null)
-            {
-                ((PopupManager)parent).Close();
-            }
+            ((PopupManager)Parent).Close();
         }
     }
 }

@@ -17,9 +17,9 @@ namespace StoreAppLib.Converters
                 return string.Empty;
             }
 
-            var concatenation = parameter as ConcatenationParameter ?? new ConcatenationParameter();
+            var concatenation = (ConcatenationParameter)parameter;
             var values = items.Cast<object>()
-                .Select(item => string.IsNullOrEmpty(concatenation.Property) || item == null ? item : item.GetType().GetRuntimeProperty(concatenation.Property).GetValue(item))
+                .Select(item => string.IsNullOrEmpty(concatenation.Property) ? item : item.GetType().GetRuntimeProperty(concatenation.Property).GetValue(item))
                 .Select(item => item == null ? string.Empty : item.ToString());
 
             if (concatenation.Distinct)

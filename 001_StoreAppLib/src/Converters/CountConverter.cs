@@ -17,9 +17,9 @@ namespace StoreAppLib.Converters
                 return 0;
             }
 
-            var count = parameter as CountParameter ?? new CountParameter();
+            var count = (CountParameter)parameter;
             var values = items.Cast<object>()
-                .Select(item => string.IsNullOrEmpty(count.Property) || item == null ? item : item.GetType().GetRuntimeProperty(count.Property).GetValue(item));
+                .Select(item => string.IsNullOrEmpty(count.Property) ? item : item.GetType().GetRuntimeProperty(count.Property).GetValue(item));
 
             if (count.Distinct)
             {

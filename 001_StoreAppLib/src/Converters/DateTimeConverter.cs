@@ -15,7 +15,7 @@ namespace StoreAppLib.Converters
                 return value;
             }
 
-            return parameter == null ? ((DateTime)value).ToString() : ((DateTime)value).ToString(parameter.ToString());
+            return ((DateTime)value).ToString((string)parameter);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)

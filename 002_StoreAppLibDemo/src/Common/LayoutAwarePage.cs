@@ -8,12 +8,9 @@ namespace StoreAppLibDemo.Common
     /// </summary>
     public class LayoutAwarePage : Page
     {
-        protected virtual void GoBack(object sender, RoutedEventArgs e)
+        protected void GoBack(object sender, RoutedEventArgs e)
         {
-            if (this.Frame != null && this.Frame.CanGoBack)
-            {
-                this.Frame.GoBack();
-            }
+            this.Frame.GoBack();
         }
     }
 }

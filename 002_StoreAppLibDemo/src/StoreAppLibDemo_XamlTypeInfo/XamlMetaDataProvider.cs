@@ -26,10 +26,5 @@ namespace StoreAppLibDemo
             }
             return _provider.GetXamlTypeByName(fullName);
         }
-
-        public XmlnsDefinition[] GetXmlnsDefinitions()
-        {
-            return new XmlnsDefinition[0];
-        }
     }
 }

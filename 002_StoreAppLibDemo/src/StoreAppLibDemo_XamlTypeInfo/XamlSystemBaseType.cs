@@ -1,56 +1,15 @@
 using System;
-using Windows.UI.Xaml.Markup;
 
 namespace StoreAppLibDemo.StoreAppLibDemo_XamlTypeInfo
 {
-    // A system type the XAML loader knows by itself: only its name and type are given.
+    // A system type the XAML loader knows by itself: the library's, under the name the generated provider uses.
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", "4.0.0.0")]
     [System.Diagnostics.DebuggerNonUserCode]
-    internal class XamlSystemBaseType : IXamlType
+    internal class XamlSystemBaseType : StoreAppLib.MetaData.XamlSystemBaseType
     {
-        private string fullName;
-        private Type underlyingType;
-
         public XamlSystemBaseType(string fullName, Type underlyingType)
+            : base(fullName, underlyingType)
         {
-            this.fullName = fullName;
-            this.underlyingType = underlyingType;
         }
-
-        public string FullName { get { return fullName; } }
-
-        public Type UnderlyingType { get { return underlyingType; } }
-
-        public virtual IXamlType BaseType { get { throw new NotImplementedException(); } }
-
-        public virtual IXamlMember ContentProperty { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsArray { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsCollection { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsConstructible { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsDictionary { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsMarkupExtension { get { throw new NotImplementedException(); } }
-
-        public virtual bool IsBindable { get { throw new NotImplementedException(); } }
-
-        public virtual IXamlType ItemType { get { throw new NotImplementedException(); } }
-
-        public virtual IXamlType KeyType { get { throw new NotImplementedException(); } }
-
-        public virtual IXamlMember GetMember(string name) { throw new NotImplementedException(); }
-
-        public virtual object ActivateInstance() { throw new NotImplementedException(); }
-
-        public virtual void AddToMap(object instance, object key, object item) { throw new NotImplementedException(); }
-
-        public virtual void AddToVector(object instance, object item) { throw new NotImplementedException(); }
-
-        public virtual void RunInitializer() { throw new NotImplementedException(); }
-
-        public virtual object CreateFromString(string input) { throw new NotImplementedException(); }
     }
 }

@@ -1,46 +1,24 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Windows.UI.Xaml.Markup;
 
 namespace StoreAppLibDemo.StoreAppLibDemo_XamlTypeInfo
 {
-    // A type of the app or of a library it names: its members by short name, how to create it and
-    // how to add to it when it is a collection.
+    // A type of the app or of a library it names: its members by short name and how to create it.
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", "4.0.0.0")]
     [System.Diagnostics.DebuggerNonUserCode]
     internal sealed class XamlUserType : XamlSystemBaseType
     {
         private XamlTypeInfoProvider provider;
-        private IXamlType baseType;
-        private Dictionary<string, string> memberNames;
+        private Dictionary<string, string> memberNames = new Dictionary<string, string>();
 
         public XamlUserType(XamlTypeInfoProvider provider, string fullName, Type fullType, IXamlType baseType)
             : base(fullName, fullType)
         {
             this.provider = provider;
-            this.baseType = baseType;
         }
 
-        public override IXamlType BaseType { get { return baseType; } }
-
-        public override bool IsArray { get { return false; } }
-
-        public override bool IsCollection { get { return CollectionAdd != null; } }
-
         public override bool IsConstructible { get { return Activator != null; } }
-
-        public override bool IsDictionary { get { return false; } }
-
-        public override bool IsMarkupExtension { get { return false; } }
-
-        public override bool IsBindable { get { return false; } }
-
-        public override IXamlMember ContentProperty { get { return null; } }
-
-        public override IXamlType ItemType { get { return null; } }
-
-        public override IXamlType KeyType { get { return null; } }
 
         public StoreAppLib.MetaData.Activator Activator { get; set; }
 
@@ -49,7 +27,7 @@ namespace StoreAppLibDemo.StoreAppLibDemo_XamlTypeInfo
         public override IXamlMember GetMember(string name)
         {
             string longMemberName;
-            if (memberNames != null && memberNames.TryGetValue(name, out longMemberName))
+            if (memberNames.TryGetValue(name, out longMemberName))
             {
                 return provider.GetMemberByLongName(longMemberName);
             }
@@ -61,32 +39,8 @@ namespace StoreAppLibDemo.StoreAppLibDemo_XamlTypeInfo
             return Activator();
         }
 
-        public override void AddToMap(object instance, object key, object item)
-        {
-            throw new InvalidOperationException(FullName + " is not a dictionary");
-        }
-
-        public override void AddToVector(object instance, object item)
-        {
-            CollectionAdd(instance, item);
-        }
-
-        public override void RunInitializer()
-        {
-            RuntimeHelpers.RunClassConstructor(UnderlyingType.TypeHandle);
-        }
-
-        public override object CreateFromString(string input)
-        {
-            throw new ArgumentException(input, FullName);
-        }
-
         public void AddMemberName(string shortName)
         {
-            if (memberNames == null)
-            {
-                memberNames = new Dictionary<string, string>();
-            }
             memberNames.Add(shortName, FullName + "." + shortName);
         }
     }
