@@ -52,6 +52,10 @@ namespace StoreAppLib.Tests
             Shell.Execute("tap Header");
             var manager = (FrameworkElement)header.Menu.Parent;
             Assert.Equal(1366 - manager.ActualWidth, ((Popup)manager.Parent).HorizontalOffset);
+
+            // A disposed manager no longer answers the window's deactivation.
+            ((PopupManager)manager).Dispose();
+            Shell.Execute("deactivate");
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using StoreAppLib.Animations;
 using Windows.Foundation;
 using Windows.UI.Xaml.Media;
 using StoreAppLib.Graph;
@@ -37,6 +38,15 @@ namespace StoreAppLib.Tests
                 AssertAt(100, 50, ((LineSegment)figure.Segments[1]).Point);
                 Assert.Equal(colors.GetNextColor(), ((SolidColorBrush)arcs[i].Fill).Color);
             }
+        }
+
+        [Fact]
+        public void Pie_DrawsAListOfNumbers_WithTheTapEffectOnByDefault()
+        {
+            Host.Show(new Pie { ItemsSource = new List<double> { 1, 3 }, Width = 200, Height = 100 });
+            var arcs = Host.FindAll<Arc>();
+            Assert.Equal(2, arcs.Count);
+            Assert.All(arcs, arc => Assert.True(TapEffect.GetEnabled(arc)));
         }
 
         [Fact]

@@ -51,6 +51,17 @@ namespace StoreAppLib.Tests
             Assert.Equal(new[] { 11 }, values);
             Assert.Equal(new[] { "10", "11", "12" }, Host.PopupTexts());
         }
+
+        [Fact]
+        public void OddRange_CentresTheValue_AndScrollsToTheNextOne()
+        {
+            var scroller = Host.Show(new TimeScroller { MaxValue = 4 });
+            Assert.Equal(new[] { "04", "00", "01" }, Host.PopupTexts());
+
+            Shell.Execute("scroll scroller 50");
+            Assert.Equal(1, scroller.Value);
+            Assert.Equal(new[] { "00", "01", "02" }, Host.PopupTexts());
+        }
     }
 
     public class TimePickerTests

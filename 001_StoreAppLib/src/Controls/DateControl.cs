@@ -215,7 +215,7 @@ namespace StoreAppLib.Controls
 
         private async void CreateMonth()
         {
-            var date = this.deafaultDate;
+            var date = this.currentDate;
             var monthDate = new DateTime(date.Year, date.Month, 1);
             var months = new ObservableCollection<MothItem>();
             months.Add(await this.CreateMonthAsynch(monthDate));

@@ -63,9 +63,10 @@ namespace StoreAppLib.Controls
         public void Dispose()
         {
             // A second Dispose finds popup null and does nothing; after Dispose, Close throws
-            // because popup is null.
+            // because popup is null, and window activation no longer reaches this manager.
             if (this.popup != null)
             {
+                Window.Current.Activated -= OnCurrentWindowActivated;
                 this.relativeSource = null;
                 this.content = null;
                 this.popup = null;

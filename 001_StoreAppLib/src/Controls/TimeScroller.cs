@@ -279,11 +279,11 @@ namespace StoreAppLib.Controls
 
             Times.Clear();
 
-            // The list is rotated so that Value sits at the centre row. For example, with Min 0,
-            // Max 59 and Value 10: indent is Math.Round(-29.5) = -30 (rounding to even), and times
-            // = -30 - 10 + 0 = -40. The first 40 entries are moved to the end, so the list starts
-            // at 40 and index 30 holds 10.
-            var indent = (int)Math.Round((MinValue - MaxValue) / 2.0);
+            // The list is rotated so that Value sits at the centre row, the index the scroll handler
+            // reads. For example, with Min 0, Max 59 and Value 10: indent is Math.Round(60 / 2.0)
+            // = 30, and times = 30 - 10 + 0 = 20. The last 20 entries are moved to the front, so
+            // the list starts at 40 and index 30 holds 10.
+            var indent = (int)Math.Round((MaxValue - MinValue + 1) / 2.0);
             var times = indent - Value + MinValue;
 
             for (var i = MinValue; i <= MaxValue; i++)

@@ -82,6 +82,15 @@ namespace StoreAppLib.Graph
             if (args.OldValue != args.NewValue)
             {
                 //unregister previous handler
+                var oldItems = args.OldValue as IEnumerable<INotifyPropertyChanged>;
+                if (oldItems != null)
+                {
+                    foreach (var item in oldItems)
+                    {
+                        (source as Pie).AddRemoveNotifyPropertyChanged(item, false);
+                    }
+                }
+
                 var notifyCollection = args.OldValue as INotifyCollectionChanged;
                 if (notifyCollection != null)
                 {
@@ -100,7 +109,7 @@ namespace StoreAppLib.Graph
                 //register child property changed
                 var enumerableItems = args.NewValue as IEnumerable<INotifyPropertyChanged>;
                 // Item handlers are attached only when the source is a generic enumerable of
-                // INotifyPropertyChanged; items of the old source are never detached here.
+                // INotifyPropertyChanged, and detached from the old source's items above.
                 if (enumerableItems != null)
                 {
                     foreach (var item in enumerableItems)
@@ -177,8 +186,8 @@ namespace StoreAppLib.Graph
         {
             IList removedItems = null;
             IList addedItems = null;
-            // Reset and Move give no item lists, so no handlers change, but the chart is still
-            // rebuilt below.
+            // Move gives no item lists, so no handlers change, but the chart is still rebuilt below.
+            // Reset (Clear) gives no old items either, so they are taken from the drawn slices.
             switch (args.Action)
             {
                 case NotifyCollectionChangedAction.Add:
@@ -195,6 +204,12 @@ namespace StoreAppLib.Graph
                     {
                         removedItems = args.OldItems;
                         addedItems = args.NewItems;
+                        break;
+                    }
+                case NotifyCollectionChangedAction.Reset:
+                    {
+                        var pieItems = pieControl.ItemsSource as IEnumerable<PieItem>;
+                        removedItems = pieItems == null ? null : pieItems.Select(item => item.Source).ToList();
                         break;
                     }
             }
@@ -252,15 +267,15 @@ namespace StoreAppLib.Graph
                 return;
             }
             IEnumerable<object> itemsSource = null;
-            // Arrays of value types are not IEnumerable<object>, so they are boxed through OfType;
-            // other non-generic collections end up null and clear the chart.
+            // Arrays and lists of value types are not IEnumerable<object>, so they are boxed through
+            // OfType; a source that is not a collection ends up null and clears the chart.
             if (ItemsSource.GetType().IsArray)
             {
                 itemsSource = (ItemsSource as System.Collections.IEnumerable).OfType<object>(); ;
             }
             else
             {
-                itemsSource = ItemsSource as IEnumerable<object>;
+                itemsSource = ItemsSource as IEnumerable<object> ?? (ItemsSource as System.Collections.IEnumerable)?.OfType<object>();
             }
 
             if (itemsSource == null)
@@ -313,9 +328,8 @@ namespace StoreAppLib.Graph
                 //generate next stroke color
                 if (!string.IsNullOrWhiteSpace(this.SeriesColorColumnName))
                 {
-                    // A missing color property throws here, because this call is outside the try
-                    // block.
-                    var colorObject = item.Source.GetType().GetRuntimeProperty(this.SeriesColorColumnName).GetValue(item.Source);
+                    // A missing color property gives no color, so the slice takes a generated one.
+                    var colorObject = item.Source.GetType().GetRuntimeProperty(this.SeriesColorColumnName)?.GetValue(item.Source);
                     if (colorObject is Color)
                     {
                         brush = new SolidColorBrush((Color)colorObject);
@@ -338,8 +352,8 @@ namespace StoreAppLib.Graph
                 item.TapCommand = this.chartClickCommand;
                 item.StartAngle = startAngle;
                 // Despite the name this holds degrees, not a percentage; e.g. values 1 and 3 give
-                // 90 and 270.
-                item.Percentage = item.Value / total * 360;
+                // 90 and 270. A zero total gives empty slices.
+                item.Percentage = total == 0 ? 0 : item.Value / total * 360;
                 item.EndAngle = item.StartAngle + item.Percentage;
                 item.Fill = brush;
                 item.Stroke = Stroke;

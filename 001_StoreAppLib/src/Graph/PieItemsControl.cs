@@ -20,7 +20,7 @@ namespace StoreAppLib.Graph
             this.ItemsPanel = (ItemsPanelTemplate)XamlReader.Load("<ItemsPanelTemplate xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation' >" +
                                     "<Grid HorizontalAlignment='Stretch' VerticalAlignment='Stretch' />" +
                                     "</ItemsPanelTemplate>");
-            SetItemTemplate(false);
+            SetItemTemplate(this.EnableTapEffect);
         }
         #endregion
 
