@@ -23,8 +23,8 @@ namespace StoreAppLib.Controls
 
         private Popup popup;
         private DateTime currentDate;
-        private DateTime deafaultDate;
-        private ObservableCollection<MothItem> months;
+        private DateTime defaultDate;
+        private ObservableCollection<MonthItem> months;
         private ObservableCollection<YearItem> years;
         private ObservableCollection<DecadeItem> decades;
         private SolidColorBrush dateOtherMonthForeground;
@@ -48,13 +48,13 @@ namespace StoreAppLib.Controls
             {
                 throw new ArgumentException("MinimumDate must not be later than MaximumDate.");
             }
-            this.deafaultDate = datePicker.Date == DateTime.MinValue ? DateTime.Today : datePicker.Date;
+            this.defaultDate = datePicker.Date == DateTime.MinValue ? DateTime.Today : datePicker.Date;
             this.DateForeground = datePicker.DateForeground;
             this.Height = 300;
             this.popup = new Popup { Child = this };
             this.popup.Closed += this.OnPopupClosed;
             this.Loaded += this.OnLoaded;
-            this.CurrentDate = this.deafaultDate;
+            this.CurrentDate = this.defaultDate;
         }
 
         #endregion Constructors
@@ -117,7 +117,7 @@ namespace StoreAppLib.Controls
             }
         }
 
-        public ObservableCollection<MothItem> Months
+        public ObservableCollection<MonthItem> Months
         {
             get
             {
@@ -217,8 +217,8 @@ namespace StoreAppLib.Controls
         {
             var date = this.currentDate;
             var monthDate = new DateTime(date.Year, date.Month, 1);
-            var months = new ObservableCollection<MothItem>();
-            months.Add(await this.CreateMonthAsynch(monthDate));
+            var months = new ObservableCollection<MonthItem>();
+            months.Add(await this.CreateMonthAsync(monthDate));
             this.Months = months;
         }
 
@@ -228,7 +228,7 @@ namespace StoreAppLib.Controls
         /// previous month. A month ending on a Saturday gets no trailing days, because the next
         /// date is already a Sunday.
         /// </summary>
-        private Task<MothItem> CreateMonthAsynch(DateTime monthDate)
+        private Task<MonthItem> CreateMonthAsync(DateTime monthDate)
         {
             return Task.Run(() =>
             {
@@ -255,18 +255,18 @@ namespace StoreAppLib.Controls
                     date = date.AddDays(1);
                 }
 
-                return new MothItem(list.OrderBy(d => d.Date.Year).ThenBy(d => d.Date.Month).ThenBy(d => d.Date.Day));
+                return new MonthItem(list.OrderBy(d => d.Date.Year).ThenBy(d => d.Date.Month).ThenBy(d => d.Date.Day));
             });
         }
 
-        private Task<YearItem> CreateYearAsynch(DateTime yearDate)
+        private Task<YearItem> CreateYearAsync(DateTime yearDate)
         {
             return Task.Run(() =>
             {
                 var dates = new List<DateTime>();
                 for (var i = 1; i <= 12; i++)
                 {
-                    // Day 15 exists in every month, and it is a valid input for CreateMonthAsynch.
+                    // Day 15 exists in every month, and it is a valid input for CreateMonthAsync.
                     // Only the year of yearDate is used.
                     dates.Add(new DateTime(yearDate.Year, i, 15));
                 }
@@ -278,7 +278,7 @@ namespace StoreAppLib.Controls
         /// Pages hold 20 years starting just after a multiple of ten. 2013 rounds down to 2010,
         /// giving 2011 to 2030, shown as "2011 - 2030".
         /// </summary>
-        private Task<DecadeItem> CreateDecadeAsynch(DateTime decadeDate)
+        private Task<DecadeItem> CreateDecadeAsync(DateTime decadeDate)
         {
             return Task.Run(() =>
             {
@@ -303,31 +303,31 @@ namespace StoreAppLib.Controls
             if (flipView.SelectedIndex > -1)
             {
                 var selected = flipView.SelectedIndex + 1;
-                var mothCount = this.Months.Count;
+                var pageCount = this.Months.Count;
                 // delete
-                while (mothCount > selected + 2)
+                while (pageCount > selected + 2)
                 {
                     this.Months.Remove(this.Months[this.Months.Count - 1]);
-                    mothCount--;
+                    pageCount--;
                 }
                 // add
-                while (mothCount < selected + 2)
+                while (pageCount < selected + 2)
                 {
-                    this.Months.Add(await this.CreateMonthAsynch(this.Months[this.Months.Count - 1].Key.AddMonths(1)));
-                    mothCount++;
+                    this.Months.Add(await this.CreateMonthAsync(this.Months[this.Months.Count - 1].Key.AddMonths(1)));
+                    pageCount++;
                 }
                 // delete
-                mothCount = 1;
-                while (mothCount < selected - 2)
+                pageCount = 1;
+                while (pageCount < selected - 2)
                 {
                     this.Months.Remove(this.Months[0]);
-                    mothCount++;
+                    pageCount++;
                 }
                 // add
-                while (mothCount > selected - 2)
+                while (pageCount > selected - 2)
                 {
-                    this.Months.Insert(0, await this.CreateMonthAsynch(this.Months[0].Key.AddMonths(-1)));
-                    mothCount--;
+                    this.Months.Insert(0, await this.CreateMonthAsync(this.Months[0].Key.AddMonths(-1)));
+                    pageCount--;
                 }
             }
         }
@@ -338,31 +338,31 @@ namespace StoreAppLib.Controls
             if (flipView.SelectedIndex > -1)
             {
                 var selected = flipView.SelectedIndex + 1;
-                var mothCount = this.Years.Count;
+                var pageCount = this.Years.Count;
                 // delete
-                while (mothCount > selected + 2)
+                while (pageCount > selected + 2)
                 {
                     this.Years.Remove(this.Years[this.Years.Count - 1]);
-                    mothCount--;
+                    pageCount--;
                 }
                 // add
-                while (mothCount < selected + 2)
+                while (pageCount < selected + 2)
                 {
-                    this.Years.Add(await this.CreateYearAsynch(this.Years[this.Years.Count - 1].Key.AddYears(1)));
-                    mothCount++;
+                    this.Years.Add(await this.CreateYearAsync(this.Years[this.Years.Count - 1].Key.AddYears(1)));
+                    pageCount++;
                 }
                 // delete
-                mothCount = 1;
-                while (mothCount < selected - 2)
+                pageCount = 1;
+                while (pageCount < selected - 2)
                 {
                     this.Years.Remove(this.Years[0]);
-                    mothCount++;
+                    pageCount++;
                 }
                 // add
-                while (mothCount > selected - 2)
+                while (pageCount > selected - 2)
                 {
-                    this.Years.Insert(0, await this.CreateYearAsynch(this.Years[0].Key.AddYears(-1)));
-                    mothCount--;
+                    this.Years.Insert(0, await this.CreateYearAsync(this.Years[0].Key.AddYears(-1)));
+                    pageCount--;
                 }
             }
         }
@@ -373,35 +373,35 @@ namespace StoreAppLib.Controls
             if (flipView.SelectedIndex > -1)
             {
                 var selected = flipView.SelectedIndex + 1;
-                var mothCount = this.Decades.Count;
+                var pageCount = this.Decades.Count;
                 // delete
-                while (mothCount > selected + 2)
+                while (pageCount > selected + 2)
                 {
                     this.Decades.Remove(this.Decades[this.Decades.Count - 1]);
-                    mothCount--;
+                    pageCount--;
                 }
                 // add
-                while (mothCount < selected + 2)
+                while (pageCount < selected + 2)
                 {
                     // The first entry plus 20 years rounds down to the previous page's last year,
                     // so pages join without gaps: 2011 becomes 2031, then 2030, giving 2031 to
                     // 2050. The backward step does the same with -20. For a first year below 21,
                     // AddYears throws ArgumentOutOfRangeException.
-                    this.Decades.Add(await this.CreateDecadeAsynch(this.Decades[this.Decades.Count - 1][0].AddYears(20)));
-                    mothCount++;
+                    this.Decades.Add(await this.CreateDecadeAsync(this.Decades[this.Decades.Count - 1][0].AddYears(20)));
+                    pageCount++;
                 }
                 // delete
-                mothCount = 1;
-                while (mothCount < selected - 2)
+                pageCount = 1;
+                while (pageCount < selected - 2)
                 {
                     this.Decades.Remove(this.Decades[0]);
-                    mothCount++;
+                    pageCount++;
                 }
                 // add
-                while (mothCount > selected - 2)
+                while (pageCount > selected - 2)
                 {
-                    this.Decades.Insert(0, await this.CreateDecadeAsynch(this.Decades[0][0].AddYears(-20)));
-                    mothCount--;
+                    this.Decades.Insert(0, await this.CreateDecadeAsync(this.Decades[0][0].AddYears(-20)));
+                    pageCount--;
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace StoreAppLib.Controls
                 // Add year
                 var years = new ObservableCollection<YearItem>();
                 // Needs at least two pages in Months, and uses the year of the page at index 1.
-                years.Add(await this.CreateYearAsynch(this.Months[1].Key));
+                years.Add(await this.CreateYearAsync(this.Months[1].Key));
                 this.Years = years;
             }
         }
@@ -425,7 +425,7 @@ namespace StoreAppLib.Controls
                 // Add decade
                 var decades = new ObservableCollection<DecadeItem>();
                 // Needs at least two pages in Years.
-                decades.Add(await this.CreateDecadeAsynch(this.Years[1].Key));
+                decades.Add(await this.CreateDecadeAsync(this.Years[1].Key));
                 this.Decades = decades;
             }
         }
@@ -477,10 +477,10 @@ namespace StoreAppLib.Controls
         private async void OnMonthSelected(object sender, ItemClickEventArgs e)
         {
             var date = (DateTime)e.ClickedItem;
-            var months = new ObservableCollection<MothItem>();
+            var months = new ObservableCollection<MonthItem>();
             // The picked entry is the 15th of that month. The single-page collection replaces the
             // window, and paging regrows it on the next SelectionChanged.
-            var month = await this.CreateMonthAsynch(date);
+            var month = await this.CreateMonthAsync(date);
             months.Add(month);
             this.Months = months;
             this.level1Zoom.ToggleActiveView();
@@ -490,7 +490,7 @@ namespace StoreAppLib.Controls
         {
             var date = (DateTime)e.ClickedItem;
             var years = new ObservableCollection<YearItem>();
-            var year = await this.CreateYearAsynch(date);
+            var year = await this.CreateYearAsync(date);
             years.Add(year);
             this.Years = years;
             this.level2Zoom.ToggleActiveView();
@@ -516,13 +516,13 @@ namespace StoreAppLib.Controls
         {
             #region Constructors (1)
 
-            private DateTime currentMoth;
+            private DateTime currentMonth;
             private DatePicker datepicker;
-            public Day(DateTime day, DateTime currentMoth, DatePicker datepicker)
+            public Day(DateTime day, DateTime currentMonth, DatePicker datepicker)
                 : base()
             {
                 this.Date = day;
-                this.currentMoth = currentMoth;
+                this.currentMonth = currentMonth;
                 this.datepicker = datepicker;
             }
 
@@ -567,7 +567,7 @@ namespace StoreAppLib.Controls
                     {
                         return this.datepicker.DateDisabledForeground;
                     }
-                    else if (this.Date.Month.Equals(this.currentMoth.Month))
+                    else if (this.Date.Month.Equals(this.currentMonth.Month))
                     {
                         return this.datepicker.DateForeground;
                     }
@@ -581,12 +581,12 @@ namespace StoreAppLib.Controls
             #endregion Properties
         }
 
-        public class MothItem : ObservableCollection<Day>, IGrouping<DateTime, Day>
+        public class MonthItem : ObservableCollection<Day>, IGrouping<DateTime, Day>
         {
 
             #region Constructors (1)
 
-            public MothItem(IEnumerable<Day> dates)
+            public MonthItem(IEnumerable<Day> dates)
                 : base(dates)
             {
 
