@@ -34,7 +34,7 @@ namespace StoreAppLib.Controls
 		private struct Setting
 		{
 			public object CommandId;
-			public UICommandInvokedHandler Hadler;
+			public UICommandInvokedHandler Handler;
 		}
 
 		public static CharmSettingFlyoutWidth FlyoutWidth { get; set; }
@@ -96,7 +96,7 @@ namespace StoreAppLib.Controls
 		{
 			// The struct is built before Initialize, but registration still happens only once
 			// however many entries are added.
-			var setting = new Setting { CommandId = settingsCommandId, Hadler = handler };
+			var setting = new Setting { CommandId = settingsCommandId, Handler = handler };
 			Initialize();
 			Flyouts.Add(label, setting);
 		}
@@ -141,11 +141,11 @@ namespace StoreAppLib.Controls
 			{
 				var setting = (Setting)command.Id;
 				// A Setting with a null handler is not a Type either, so invoking it does nothing.
-				if (setting.Hadler != null)
+				if (setting.Handler != null)
 				{
 					// Rebuilds the command so the handler sees the caller's id rather than the
 					// internal Setting struct.
-					setting.Hadler.Invoke(new UICommand(command.Label, setting.Hadler, setting.CommandId));
+					setting.Handler.Invoke(new UICommand(command.Label, setting.Handler, setting.CommandId));
 					return;
 				}
 			}

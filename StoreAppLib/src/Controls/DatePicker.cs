@@ -256,21 +256,21 @@ namespace StoreAppLib.Controls
 
 		private static void OnDatePropertyChanged(DependencyObject target, DependencyPropertyChangedEventArgs args)
 		{
-			DatePicker target2 = target as DatePicker;
+			DatePicker datePicker = target as DatePicker;
 			// Date changes and Format changes both end in UpdateText, so the shown text follows
 			// whichever one changed last.
-			if (target2 != null && args.NewValue != args.OldValue)
+			if (datePicker != null && args.NewValue != args.OldValue)
 			{
-				target2.UpdateText();
+				datePicker.UpdateText();
 			}
 		}
 
 		private static void OnFormatPropertyChanged(DependencyObject target, DependencyPropertyChangedEventArgs args)
 		{
-			DatePicker target2 = target as DatePicker;
-			if (target2 != null && args.NewValue != args.OldValue)
+			DatePicker datePicker = target as DatePicker;
+			if (datePicker != null && args.NewValue != args.OldValue)
 			{
-				target2.UpdateText();
+				datePicker.UpdateText();
 			}
 		}
 

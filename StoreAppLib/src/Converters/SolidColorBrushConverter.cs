@@ -121,27 +121,27 @@ namespace StoreAppLib.Converters
 
             // The parameter is upper-cased before matching, so "x2x2x2" and "X2X2X2" are treated
             // the same. Any unmatched text falls back to #AARRGGBB.
-            var Str = parameter.ToString().ToUpper();
+            var format = parameter.ToString().ToUpper();
 
-            if (Str == "R,G,B")
+            if (format == "R,G,B")
             {
                 // The decimal forms match the comma-separated input that Convert accepts, so a
                 // round trip gives the same colour.
                 return string.Format("{0},{1},{2}", color.R, color.G, color.B);
             }
-            else if (Str == "A,R,G,B")
+            else if (format == "A,R,G,B")
             {
                 return string.Format("{0},{1},{2},{3}", color.A, color.R, color.G, color.B);
             }
-            else if (Str == "X2X2X2")
+            else if (format == "X2X2X2")
             {
                 return color.R.ToString("X2") + color.G.ToString("X2") + color.B.ToString("X2");
             }
-            else if (Str == "#X2X2X2")
+            else if (format == "#X2X2X2")
             {
                 return "#" + color.R.ToString("X2") + color.G.ToString("X2") + color.B.ToString("X2");
             }
-            else if (Str == "X2X2X2X2")
+            else if (format == "X2X2X2X2")
             {
                 return color.A.ToString("X2") + color.R.ToString("X2") + color.G.ToString("X2") + color.B.ToString("X2");
             }

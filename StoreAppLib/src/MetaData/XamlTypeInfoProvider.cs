@@ -13,7 +13,7 @@ namespace StoreAppLib.MetaData
     [DebuggerNonUserCode]
     public sealed class XamlTypeInfoProvider
     {
-        private static readonly XamlTypeInfoProvider SingltonInstance = new XamlTypeInfoProvider();
+        private static readonly XamlTypeInfoProvider SingletonInstance = new XamlTypeInfoProvider();
 
         private Dictionary<string, IXamlType> xamlTypes;
         private Dictionary<string, IXamlMember> xamlMembers;
@@ -26,7 +26,7 @@ namespace StoreAppLib.MetaData
             xamlTypeToStandardName = new Dictionary<Type, string>();
         }
 
-        public static XamlTypeInfoProvider Instance { get { return SingltonInstance; } }
+        public static XamlTypeInfoProvider Instance { get { return SingletonInstance; } }
 
         public IXamlType GetXamlTypeByName(string fullName)
         {
