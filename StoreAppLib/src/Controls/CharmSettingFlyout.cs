@@ -218,8 +218,7 @@ namespace StoreAppLib.Controls
 		/// </summary>
 		private void OnLoaded(object sender, RoutedEventArgs e)
 		{
-			var curWindow = Window.Current;
-			curWindow.Activated += OnCurrentWindowActivated;
+			Window.Current.Activated += OnCurrentWindowActivated;
 			// Places the panel against whichever screen edge the settings pane uses; the
 			// FlyoutWidth enum value is taken as the width in pixels.
 			double left = SettingsPane.Edge == SettingsEdgeLocation.Right ? Window.Current.Bounds.Width - (int)FlyoutWidth : 0;

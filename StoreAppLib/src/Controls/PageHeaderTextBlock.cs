@@ -192,7 +192,7 @@ namespace StoreAppLib.Controls
             if (menuItem is GlobalNavigationMenuItem)
             {
                 var item = menuItem as GlobalNavigationMenuItem;
-                var parent = this as FrameworkElement;
+                FrameworkElement parent = this;
                 var cancel = false;
                 // Climbs the visual parents until a Frame or the root is reached; a Page on the
                 // way whose type equals the item's target page presets Cancel, so choosing the
@@ -215,7 +215,7 @@ namespace StoreAppLib.Controls
                 {
                     globalNavigationInvoked(item, arguments);
                 }
-                if (!arguments.Cancel && arguments.Frame != null && arguments.Frame != null)
+                if (!arguments.Cancel && arguments.Frame != null)
                 {
                     // Navigation is queued on the dispatcher at normal priority, so it runs after
                     // the menu's invoke handler has returned.

@@ -271,7 +271,7 @@ namespace StoreAppLib.Graph
             // OfType; a source that is not a collection ends up null and clears the chart.
             if (ItemsSource.GetType().IsArray)
             {
-                itemsSource = (ItemsSource as System.Collections.IEnumerable).OfType<object>(); ;
+                itemsSource = (ItemsSource as System.Collections.IEnumerable).OfType<object>();
             }
             else
             {
